@@ -171,10 +171,10 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
             DirectoryInfo di = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             string dirName = di.Name;
 
-            // This relies on BaseDirectory ending with a backslash. The first cut removes the
+            // This relies on BaseDirectory ending with a separator. The first cut removes the
             // trailing separator (C:\App\Client) and the second removes the folder name (C:\App).
-            string MOVERFile = AppDomain.CurrentDomain.BaseDirectory.Substring(0, AppDomain.CurrentDomain.BaseDirectory.LastIndexOf("\\"));
-            MOVERFile = MOVERFile.Substring(0, MOVERFile.LastIndexOf("\\"));
+            string MOVERFile = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+            MOVERFile = Path.GetDirectoryName(MOVERFile);
             string sourfile = string.Format("{0}\\{1}{2}\\", MOVERFile, dirName, "PrintMoBan");
             //源操作
             if (File.Exists(sourfile + fileName))
