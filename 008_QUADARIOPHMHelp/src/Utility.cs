@@ -734,7 +734,7 @@ namespace QUADARIO.PHM.Help
 
                 System.Text.UTF8Encoding utf = new System.Text.UTF8Encoding();
 
-                string str = utf.GetString(bytes).Trim();
+                string str = utf.GetString(bytes).Trim().TrimStart('\uFEFF');
 
                 if (str.StartsWith("<?"))
                 {

@@ -467,7 +467,7 @@ namespace UI.WPFComponents
 
                     //中文
                     case ValidStyles.WorldCnOnly:
-                        bool_valid = !(new System.Text.RegularExpressions.Regex("[一-龥]")).IsMatch(txt_Value.Text);
+                        bool_valid = !(new System.Text.RegularExpressions.Regex("[^一-龥]")).IsMatch(txt_Value.Text);
                         if (!bool_valid)
                         {
                             Error = "请输入汉字";

@@ -305,7 +305,7 @@ new PropertyMetadata("", new PropertyChangedCallback(ChangeLabelProperty)));
                     }
                     goto case ValidStyles.None;
                 case ValidStyles.WorldCnOnly:
-                    b = !new System.Text.RegularExpressions.Regex("[一-龥]").IsMatch(Text);
+                    b = !new System.Text.RegularExpressions.Regex("[^一-龥]").IsMatch(Text);
                     if (!b)
                     {
                         Error = "输入框" + n + "请输入汉字";

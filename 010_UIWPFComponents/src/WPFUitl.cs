@@ -253,7 +253,7 @@ namespace UI.WPFComponents
         {
             var ms = new System.IO.MemoryStream();
             startbitmap.Save(ms, ImageFormat.Bmp);
-            byte[] mybyte = ms.GetBuffer();
+            byte[] mybyte = ms.ToArray();
             ms.Close();
             return mybyte;
         }
@@ -434,7 +434,7 @@ namespace UI.WPFComponents
             int index = temp.IndexOf("[") + 1;
             int endIndex = temp.IndexOf("]");
             string ip = temp.Substring(index, endIndex - index).Replace(" ", "");
-            int startindex = temp.IndexOf("来自：") + 1;
+            int startindex = temp.IndexOf("来自：") + "来自：".Length;
             int endstartindex = temp.IndexOf("</center>");
             LoaclAddress = temp.Substring(startindex, endstartindex - startindex);
             reader.Close();

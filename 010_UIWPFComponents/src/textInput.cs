@@ -7,7 +7,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Markup;
 using System.Windows.Media.Effects;
-using DataBaseBase.Service;
 using System.Data;
 
 namespace UI.WPFComponents
@@ -372,7 +371,7 @@ namespace UI.WPFComponents
                         }
                         break;
                     case ValidStyles.WorldCnOnly:
-                        System.Text.RegularExpressions.Regex regex1 = new System.Text.RegularExpressions.Regex(@"[\u4e00-\u9fa5]");
+                        System.Text.RegularExpressions.Regex regex1 = new System.Text.RegularExpressions.Regex(@"[^\u4e00-\u9fa5]");
                         temp = !regex1.IsMatch(txt_Value.Text);
                         if (temp == false)
                         {

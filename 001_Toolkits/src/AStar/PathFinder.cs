@@ -195,6 +195,7 @@ namespace Toolkits.AStar
                 // neither, so mCalcList needs no reset: 1 and 2 become 3 and 4.
                 mOpenNodeValue += 2;
                 mCloseNodeValue += 2;
+                if (mCloseNodeValue < mOpenNodeValue) { foreach (PathFinderNodeGraph n in mCalcList) n.Status = 0; mOpenNodeValue = 1; mCloseNodeValue = 2; } // the markers wrapped: start again from cleared statuses
                 mOpen.Clear();
                 mClose.Clear();
 

@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using Toolkits.AStar;
+using Toolkits.Auxiliary;
+using Xunit;
+
+public class ToolkitsTests
+{
+    // Nodes at (i, 0) joined by the given edges in both directions; all passable.
+    static List<PathNodeGraph> Graph(int count, params int[] edges)
+    {
+        var nodes = Enumerable.Range(0, count).Select(i => new PathNodeGraph { X = i, NextNodes = new List<int>(), block = 1 }).ToList();
+        for (int i = 0; i < edges.Length; i += 2)
+        {
+            nodes[edges[i]].NextNodes.Add(edges[i + 1]);
+            nodes[edges[i + 1]].NextNodes.Add(edges[i]);
+        }
+        return nodes;
+    }
+
+    static List<int> Route(List<PathFinderNode> path) => path.Select(n => n.NodeNum).ToList();
+
+    [Fact] // TK1
+    public void FindPath_ReturnsChainFromEndToStart()
+    {
+        var path = new PathFinderGraph(Graph(4, 0, 1, 1, 2, 2, 3)).FindPath(0, 3);
+        Assert.Equal(new[] { 3, 2, 1, 0 }, Route(path));
+        Assert.Equal(new[] { 3, 2, 1, 0 }, path.Select(n => n.G));
+        Assert.Equal(new[] { 2, 1, 0, 0 }, path.Select(n => n.ParentNum));
+    }
+
+    [Fact]
+    public void FindPath_RoutesRoundBlockedNode_NullWhenUnreachableOrOverLimit()
+    {
+        // 0-1-3 is short but 1 is blocked; 0-2-4-3 goes round.
+        var nodes = Graph(5, 0, 1, 1, 3, 0, 2, 2, 4, 4, 3);
+        nodes[1].block = 0;
+        Assert.Equal(new[] { 3, 4, 2, 0 }, Route(new PathFinderGraph(nodes).FindPath(0, 3)));
+        nodes[4].block = 0;
+        Assert.Null(new PathFinderGraph(nodes).FindPath(0, 3));
+
+        var chain = new PathFinderGraph(Graph(4, 0, 1, 1, 2, 2, 3)) { SearchLimit = 1 };
+        Assert.Null(chain.FindPath(0, 3));
+        chain.SearchLimit = 2;
+        Assert.NotNull(chain.FindPath(0, 3));
+    }
+
+    [Fact]
+    public void FindPath_KeepsFindingAfterMarkersWrap()
+    {
+        var finder = new PathFinderGraph(Graph(4, 0, 1, 1, 2, 2, 3));
+        for (int i = 1; i < 127; i++)
+            finder.FindPath(0, 0); // touches node 0 only
+        Assert.Equal(new[] { 3, 2, 1, 0 }, Route(finder.FindPath(0, 3)));
+    }
+
+    [Fact] // TK2
+    public void MoneyText_ConvertsBothWays()
+    {
+        var old = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+        try
+        {
+            Assert.Equal("1234.50", StringConvert.MoneyToNum("¥1,234.50"));
+            Assert.Equal("1234.5", StringConvert.MoneyToNum("1,234.5"));
+            Assert.Equal("", StringConvert.MoneyToNum("¥12元"));
+            Assert.Equal("", StringConvert.MoneyToNum("abc"));
+            Assert.Equal("$12.500", StringConvert.NumToMoney("12.5"));
+            Assert.Equal("", StringConvert.NumToMoney("¥12.5"));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = old;
+        }
+    }
+}
