@@ -20,6 +20,14 @@ namespace QUADARIO.PHM.DAL.SQLite
             }
         }
 
+        /// <summary>
+        /// 复制当前DAL：返回同一类型的新实例
+        /// </summary>
+        public virtual IDALBase Copy()
+        {
+            return (IDALBase)Activator.CreateInstance(this.GetType());
+        }
+
         public static object IsNull(object o)
         {
             return o == null ? DBNull.Value : o;

@@ -258,7 +258,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 			}
 			sbSql.Append(" ) TT");
             sbSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex); 
-			return DbHelperSQL.Query(sbSql.ToString());
+			return DbHelperSQLite.Query(sbSql.ToString());
 		}
 
 		/// <summary>

@@ -506,7 +506,7 @@ namespace QUADARIO.PHM.DAL.SQLite
             }
             strSql.Append(" ) TT");
             strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex);
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQLite.Query(strSql.ToString());
         }
 
 		/// <summary>

@@ -360,7 +360,7 @@ namespace QUADARIO.PHM.DAL.SQLite
         /// <param name="sucessAction"></param>
         public void CopyDataToUploadFile(string uploadTables, string uploadTime, string entNo, Action<string,string> zipHelperAction, Func<string,string,int> uploadFtpAction, Action sucessAction)
         {
-            UploadTables udal = new UploadTables();
+            UploadTables udal = this;
             //本地移动终端数据库绝对路径
             string localSourceDBPath = AppDomain.CurrentDomain.BaseDirectory + "SQLiteDB.s3db";
             //从本地移动终端清除云端不需要数据的语句
@@ -732,7 +732,7 @@ namespace QUADARIO.PHM.DAL.SQLite
             }
             strSql.Append(" ) TT");
             strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex);
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQLite.Query(strSql.ToString());
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using QUADARIO.PHM.DBUtility;
 using QUADARIO.PHM.Common;
 using System.Data.Common;
-using QUADARIO.PHM.Client.DataModel;
 namespace QUADARIO.PHM.DAL.SQLite
 {
 	/// <summary>
@@ -357,7 +356,7 @@ namespace QUADARIO.PHM.DAL.SQLite
             }
             strSql.Append(" ) TT");
             strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex);
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQLite.Query(strSql.ToString());
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using QUADARIO.PHM.Client.IDAL;
 using System.Data;
 using QUADARIO.PHM.Model;
-using QUADARIO.PHM.Client.DataModel;
 namespace QUADARIO.PHM.Client.IDAL
 {
 	/// <summary>

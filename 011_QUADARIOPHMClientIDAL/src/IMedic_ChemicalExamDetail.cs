@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+namespace QUADARIO.PHM.Client.IDAL
+{
+    /// <summary>
+    /// 接口层Medic_ChemicalExamDetail
+    /// </summary>
+    public interface IMedic_ChemicalExamDetail : IDALBase
+    {
+        int Add(Model.Medic_ChemicalExamDetail model);
+        bool Update(Model.Medic_ChemicalExamDetail model);
+        bool Delete(int ID);
+        bool DeleteList(string IDlist);
+        Model.Medic_ChemicalExamDetail GetModel(int ID);
+        Model.Medic_ChemicalExamDetail DataRowToModel(DataRow row);
+        DataSet GetList(string strWhere);
+        DataSet GetList(int Top, string strWhere, string filedOrder);
+        DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex);
+        int GetRecordCount(string strWhere);
+        void DeletedByChemicalExamID(string chemicalExamIDs);
+        void DeletedByChemicalExamID(int id);
+    }
+}

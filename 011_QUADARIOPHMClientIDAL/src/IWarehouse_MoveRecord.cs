@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+namespace QUADARIO.PHM.Client.IDAL
+{
+    /// <summary>
+    /// 接口层Warehouse_MoveRecord
+    /// </summary>
+    public interface IWarehouse_MoveRecord : IDALBase
+    {
+        int Add(Model.Warehouse_MoveRecord model);
+        bool Update(Model.Warehouse_MoveRecord model);
+        bool Delete(int ID);
+        bool DeleteList(string IDlist);
+        Model.Warehouse_MoveRecord GetModel(int ID);
+        Model.Warehouse_MoveRecord DataRowToModel(DataRow row);
+        DataSet GetList(string strWhere);
+        DataSet GetList(int Top, string strWhere, string filedOrder);
+        DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex);
+        int GetRecordCount(string strWhere);
+        bool UpdateIsDeleted(string deletecodes);
+    }
+}
