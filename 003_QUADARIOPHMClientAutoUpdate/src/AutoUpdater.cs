@@ -357,7 +357,7 @@ namespace QUADARIO.PHM.Client.AutoUpdate
 		/// <returns></returns>
 		private bool ChangeExecute()
 		{
-			string changeExecutorFile = Application.StartupPath + "\\QUADARIO.PHM.Client.ChangeExecutor.exe";
+			string changeExecutorFile = Path.Combine(Application.StartupPath, "QUADARIO.PHM.Client.ChangeExecutor.exe");
 			if (!File.Exists(changeExecutorFile))
 			{ 
 				return false;
