@@ -207,7 +207,7 @@ namespace QUADARIO.PHM.BLL
             {
                 if (fosterItemTypes != null && fosterItemTypes.Exists(x => x.ItemCode == item.ItemCode))
                 {
-                    item.ItemNum = bll.Days(bll.ServiceDateTime(), foster_Record.StartTime.Value);
+                    item.ItemNum = bll.CountDays(bll.ServiceDateTime(), foster_Record.StartTime.Value);
                     // A null SellPrice makes TotalCost null through lifted multiplication.
                     item.TotalCost = item.ItemNum * item.SellPrice;
                 }

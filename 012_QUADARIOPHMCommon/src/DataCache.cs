@@ -1,5 +1,5 @@
 using System;
-using System.Web;
+using System.Runtime.Caching;
 
 namespace QUADARIO.PHM.Common
 {
@@ -13,7 +13,7 @@ namespace QUADARIO.PHM.Common
         /// </summary>
         public static object GetCache(string CacheKey)
         {
-            return HttpRuntime.Cache[CacheKey];
+            return MemoryCache.Default.Get(CacheKey);
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace QUADARIO.PHM.Common
         /// </summary>
         public static void SetCache(string CacheKey, object objObject, DateTime absoluteExpiration, TimeSpan slidingExpiration)
         {
-            HttpRuntime.Cache.Insert(CacheKey, objObject, null, absoluteExpiration, slidingExpiration);
+            MemoryCache.Default.Set(CacheKey, objObject, new CacheItemPolicy { AbsoluteExpiration = absoluteExpiration });
         }
     }
 }
