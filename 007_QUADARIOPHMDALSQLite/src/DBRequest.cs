@@ -1,105 +1,27 @@
-using System.Data;
-using System.Data.Common;
 using System.Data.SQLite;
 using QUADARIO.PHM.Client.IDAL;
-using QUADARIO.PHM.Common;
+using QUADARIO.PHM.DBUtility;
 
 namespace QUADARIO.PHM.DAL.SQLite
 {
     /// <summary>
-    /// SQLite 数据库请求。工厂缓存的实例只用来产生新的请求；每个请求有自己的连接。
-    /// 普通请求：Start 打开连接，End/Cancel 关闭，可反复使用。
-    /// 事务请求：Start 打开连接并开始事务，End 提交，Cancel 回滚。
+    /// SQLite 数据库请求：工厂按名称创建的类，每个请求有自己的 SQLiteConnection。
     /// </summary>
-    public class DBRequest : IDBRequest
+    public class DBRequest : DBRequestBase
     {
-        private readonly DBRequestStatus status;
-        private SQLiteConnection connection;
-        private SQLiteTransaction transaction;
-
         public DBRequest()
             : this(DBRequestStatus.ExecuteWithoutTransaction)
         {
         }
 
         private DBRequest(DBRequestStatus _status)
+            : base(SQLiteFactory.Instance, _status)
         {
-            status = _status;
-            connection = new SQLiteConnection(Constant.ConnectionString);
         }
 
-        public DBRequestStatus Status
+        protected override IDBRequest Create(DBRequestStatus _status)
         {
-            get { return status; }
-        }
-
-        public bool NeedTrans
-        {
-            get { return transaction != null; }
-        }
-
-        public IDBRequest GetDBRequest()
-        {
-            return new DBRequest(DBRequestStatus.ExecuteWithoutTransaction);
-        }
-
-        public IDBRequest GetDBRequestWithTran()
-        {
-            return new DBRequest(DBRequestStatus.ExecuteWithTransaction);
-        }
-
-        public DbConnection GetConnect()
-        {
-            return connection;
-        }
-
-        public DbTransaction GetTransaction()
-        {
-            return transaction;
-        }
-
-        public void Start()
-        {
-            if (connection.State != ConnectionState.Open)
-                connection.Open();
-            if (status == DBRequestStatus.ExecuteWithTransaction && transaction == null)
-                transaction = connection.BeginTransaction();
-        }
-
-        public void End()
-        {
-            try
-            {
-                if (transaction != null)
-                    transaction.Commit();
-            }
-            finally
-            {
-                Close();
-            }
-        }
-
-        public void Cancel()
-        {
-            try
-            {
-                if (transaction != null)
-                    transaction.Rollback();
-            }
-            finally
-            {
-                Close();
-            }
-        }
-
-        private void Close()
-        {
-            if (transaction != null)
-            {
-                transaction.Dispose();
-                transaction = null;
-            }
-            connection.Close();
+            return new DBRequest(_status);
         }
     }
 }
