@@ -1,9 +1,12 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Toolkits.AStar;
 using Toolkits.Auxiliary;
+using Toolkits.DownloadHelper;
 using Xunit;
 
 public class ToolkitsTests
@@ -73,6 +76,52 @@ public class ToolkitsTests
         finally
         {
             Thread.CurrentThread.CurrentCulture = old;
+        }
+    }
+
+    class Loaded : DownloadBase
+    {
+        public static List<string> Uris => loadedUri;
+    }
+
+    [Fact] // TK3
+    public void SerialDownloader_LoadsQueueByPriority_OneAtATime()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        string root = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+        probe.Stop();
+        var server = new HttpListener();
+        server.Prefixes.Add(root);
+        server.Start();
+        new Thread(() =>
+        {
+            while (server.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = server.GetContext(); }
+                catch (HttpListenerException) { return; }
+                if (context.Request.Url.AbsolutePath == "/first.png")
+                    Thread.Sleep(1000);
+                byte[] body = new byte[64 * 1024];
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+        try
+        {
+            SerialDownloader.AddUri(root + "first.png", DownloadPriority.Normal);
+            SerialDownloader.AddUri(root + "low.png", DownloadPriority.Low);
+            SerialDownloader.AddUri(root + "highest.png", DownloadPriority.Highest);
+            for (int i = 0; i < 100 && Loaded.Uris.Count < 3; i++)
+                Thread.Sleep(100);
+            Assert.Equal(new[] { root + "first.png", root + "highest.png", root + "low.png" }, Loaded.Uris);
+            Assert.Empty(SerialDownloader.WaitingUri);
+            Assert.Equal(0, DownloadBase.Error);
+        }
+        finally
+        {
+            server.Close();
         }
     }
 }

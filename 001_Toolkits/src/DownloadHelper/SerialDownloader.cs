@@ -94,7 +94,7 @@ namespace Toolkits.DownloadHelper
                 webClient.OpenReadCompleted += new OpenReadCompletedEventHandler(webClient_OpenReadCompleted);
                 // The uri travels as user state so the completion handler knows which one
                 // finished.
-                webClient.OpenReadAsync(new Uri(uri, UriKind.Relative), uri);
+                webClient.OpenReadAsync(new Uri(uri, UriKind.RelativeOrAbsolute), uri);
 
                 loadingUri.Add(uri);
             }
@@ -122,6 +122,7 @@ namespace Toolkits.DownloadHelper
             }
             else
             {
+                e.Result.Close();
                 loadingUri.Remove(uri);
                 waitingUri.Remove(uri);
                 loadedUri.Add(uri);
