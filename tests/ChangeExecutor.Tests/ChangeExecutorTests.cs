@@ -153,6 +153,10 @@ namespace ChangeExecutor.Tests
         [InlineData("阿莫西林", "AMXL")]
         [InlineData("犬用驱虫药2号", "QYQCY2H")]
         [InlineData("VC片（100mg）", "VCP100MG")]
+        [InlineData("氨苄西林", "ABXL")]
+        [InlineData("头孢噻呋", "TBSF")]
+        [InlineData("吡喹酮", "BKT")]
+        [InlineData("甲硝唑", "JXZ")]
         public void ConvertPinyin_GivesInitialsKeepingLettersAndDigits(string name, string expected)
         {
             Assert.Equal(expected, StringHepler.ConvertPinyin(name));
