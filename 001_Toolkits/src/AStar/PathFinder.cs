@@ -192,10 +192,19 @@ namespace Toolkits.AStar
                 mStopped = false;
                 mCloseNodeCounter = 0;
                 // Shifting both markers by 2 makes statuses left by the previous search match
-                // neither, so mCalcList needs no reset: 1 and 2 become 3 and 4.
+                // neither, so mCalcList needs no reset: 1 and 2 become 3 and 4. Once the byte
+                // markers wrap, the statuses are cleared and the markers start again at 1 and 2.
                 mOpenNodeValue += 2;
                 mCloseNodeValue += 2;
-                if (mCloseNodeValue < mOpenNodeValue) { foreach (PathFinderNodeGraph n in mCalcList) n.Status = 0; mOpenNodeValue = 1; mCloseNodeValue = 2; } // the markers wrapped: start again from cleared statuses
+                if (mCloseNodeValue < mOpenNodeValue)
+                {
+                    foreach (PathFinderNodeGraph n in mCalcList)
+                    {
+                        n.Status = 0;
+                    }
+                    mOpenNodeValue = 1;
+                    mCloseNodeValue = 2;
+                }
                 mOpen.Clear();
                 mClose.Clear();
 
