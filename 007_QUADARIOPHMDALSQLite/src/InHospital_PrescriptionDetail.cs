@@ -308,25 +308,6 @@ namespace QUADARIO.PHM.DAL.SQLite
         }
 
         /// <summary>
-        /// 获得前几行数据
-        /// </summary>
-        public DataSet GetList(int Top, string strWhere, string filedOrder)
-        {
-            StringBuilder strSql = new StringBuilder();
-            strSql.Append("SELECT * FROM B_InHospital_PrescriptionDetail ");
-            if (!string.IsNullOrEmpty(strWhere))
-            {
-                strSql.AppendFormat(" WHERE {0}", strWhere.FormatExpression());
-            }
-            strSql.Append(" ORDER BY " + filedOrder);
-            if (Top > 0)
-            {
-                strSql.Append(" LIMIT " + Top.ToString());
-            }
-            return Executor.Query(strSql.ToString());
-        }
-
-        /// <summary>
         /// 分页获取数据列表
         /// </summary>
         public DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex)

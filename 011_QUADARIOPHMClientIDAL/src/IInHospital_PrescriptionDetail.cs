@@ -16,7 +16,6 @@ namespace QUADARIO.PHM.Client.IDAL
         Model.InHospital_PrescriptionDetail GetModel(int ID);
         Model.InHospital_PrescriptionDetail DataRowToModel(DataRow row);
         DataSet GetList(string strWhere);
-        DataSet GetList(int Top, string strWhere, string filedOrder);
         DataSet GetListByPage(string strWhere, string orderby, int startIndex, int endIndex);
         int GetRecordCount(string strWhere);
         int Delete(string prescriptionID);

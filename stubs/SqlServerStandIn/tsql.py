@@ -462,10 +462,6 @@ class Translator(object):
                 return 'last_insert_rowid()', 'int', i + 1
             if name == '@@DATEFIRST':
                 return str(DATEFIRST), 'int', i + 1
-            if name == '@@ROWCOUNT':
-                return 'changes()', 'int', i + 1
-            if name == '@@VERSION':
-                return "'Microsoft SQL Server stand-in'", 'string', i + 1
             key = it.val[1:].lower()
             return ':p_' + key, self.paramtypes.get(key), i + 1
         if is_op(it, '*'):
@@ -525,7 +521,7 @@ class Translator(object):
         return res
 
     def call(self, up, name, g):
-        if up in ('DATEADD', 'DATEDIFF', 'DATEPART', 'DATENAME'):
+        if up in ('DATEADD', 'DATEDIFF', 'DATEPART'):
             p = sqlstr(g[0].val)
             a = self.args(g[2:])
             if up == 'DATEADD':
@@ -554,10 +550,8 @@ class Translator(object):
                 return 'CAST(%s AS INTEGER)' % src[0], 'int'
             return 'CAST(%s AS REAL)' % src[0], 'num'
         a = self.args(g)
-        if up in ('GETDATE', 'CURRENT_TIMESTAMP', 'SYSDATETIME'):
+        if up == 'GETDATE':
             return 'tsql_getdate()', 'datetime'
-        if up in ('YEAR', 'MONTH', 'DAY'):
-            return "tsql_datepart('%s', %s)" % (up, a[0][0]), 'int'
         if up == 'OBJECT_ID':
             nm = a[0][0]
             return ("(SELECT rowid FROM sqlite_master WHERE type IN ('table', 'view') AND name = "
@@ -566,14 +560,6 @@ class Translator(object):
             return ('(SELECT 1 FROM pragma_table_info(%s) WHERE name = %s COLLATE NOCASE)' % (a[0][0], a[1][0])), 'int'
         if up == 'ISNULL':
             return 'ifnull(%s, %s)' % (a[0][0], a[1][0]), a[0][1] or a[1][1]
-        if up == 'LEN':
-            return 'length(rtrim(%s))' % a[0][0], 'int'
-        if up == 'SUBSTRING':
-            return 'substr(%s)' % ', '.join(x[0] for x in a), 'string'
-        if up == 'NEWID':
-            return 'lower(hex(randomblob(16)))', 'string'
-        if up == 'SCOPE_IDENTITY':
-            return 'last_insert_rowid()', 'int'
         t = {'COUNT': 'int', 'ROW_NUMBER': 'int', 'UPPER': 'string', 'LOWER': 'string', 'LTRIM': 'string',
              'RTRIM': 'string', 'REPLACE': 'string'}.get(up, a[0][1] if a and up in ('MAX', 'MIN', 'SUM', 'ABS', 'ROUND') else None)
         return '%s(%s)' % (name, ', '.join(x[0] for x in a)), t

@@ -1,6 +1,9 @@
 // Stand-in for Interaction and BehaviorCollection of System.Windows.Interactivity (Blend SDK), which
 // no package registry serves: the attached Interaction.Behaviors collection that XAML fills.
 using System.Collections.ObjectModel;
+using System.Windows.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.microsoft.com/expression/2010/interactivity", "System.Windows.Interactivity")]
 
 namespace System.Windows.Interactivity
 {
