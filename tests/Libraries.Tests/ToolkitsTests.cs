@@ -103,6 +103,8 @@ public class ToolkitsTests
                 catch (HttpListenerException) { return; }
                 if (context.Request.Url.AbsolutePath == "/first.png")
                     Thread.Sleep(1000);
+                if (context.Request.Url.AbsolutePath == "/missing.png")
+                    context.Response.StatusCode = 404;
                 byte[] body = new byte[64 * 1024];
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
@@ -118,6 +120,14 @@ public class ToolkitsTests
             Assert.Equal(new[] { root + "first.png", root + "highest.png", root + "low.png" }, Loaded.Uris);
             Assert.Empty(SerialDownloader.WaitingUri);
             Assert.Equal(0, DownloadBase.Error);
+
+            // A failed download gives up its turn: the next one loads.
+            SerialDownloader.AddUri(root + "missing.png", DownloadPriority.Normal);
+            SerialDownloader.AddUri(root + "after.png", DownloadPriority.Low);
+            for (int i = 0; i < 100 && Loaded.Uris.Count < 4; i++)
+                Thread.Sleep(100);
+            Assert.Equal(root + "after.png", Loaded.Uris.Last());
+            Assert.Equal(1, DownloadBase.Error);
         }
         finally
         {

@@ -106,19 +106,23 @@ namespace Toolkits.DownloadHelper
             web.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(webClient_DownloadProgressChanged);
             web.OpenReadCompleted -= new OpenReadCompletedEventHandler(webClient_OpenReadCompleted);
             string uri = e.UserState.ToString();
-            // A failed uri stays in waitingUri and loadingUri, so no other download starts; after
-            // 5 seconds it is removed from loadingUri and restarted itself.
+            // A failed uri leaves waitingUri and loadingUri so the next download starts; after
+            // 5 seconds it is queued again at the end.
             if (e.Error != null)
             {
                 Error += 1;
+                loadingUri.Remove(uri);
+                waitingUri.Remove(uri);
                 Action retry = null;
                 retry = () =>
                 {
-                    loadingUri.Remove(uri);
-                    AddUri(uri, DownloadPriority.Highest);
+                    if (!waitingUri.Contains(uri))
+                    {
+                        waitingUri.Add(uri);
+                    }
+                    AddUri(waitingUri[0], DownloadPriority.Highest);
                 };
                 GlobalMethod.SetTimeout(retry, 5000);
-                return;
             }
             else
             {
