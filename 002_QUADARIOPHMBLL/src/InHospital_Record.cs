@@ -245,7 +245,7 @@ namespace QUADARIO.PHM.BLL
             noterItem.TotalCost = oitem.ItemNum * oitem.ItemCost;
             noterItem.RecipeUnit = oitem.RecipeUnit;
             noterItem.UseWay = oitem.UseWay;
-            noterItem.ItemStandard = new ItemType().GetModelList(" IsDeleted = '0'")[0].ItemStandard;
+            noterItem.ItemStandard = new ItemType().GetModelList(" ItemCode = '" + (oitem.ItemCode ?? string.Empty).Replace("'", "''") + "' and IsDeleted = '0' ")[0].ItemStandard;
             noterItem.CreatedBy = identity;
             noterItem.CreatedOn = currentTime;
             noterItem.ModifiedBy = identity;
@@ -433,17 +433,21 @@ namespace QUADARIO.PHM.BLL
                 itemCounts = itemCount.GetItemCountByCount(request, obj.ItemCode, obj.WarehouseID.ToString());
                 if (itemCounts.Count > 0)
                 {
-
+                    int remainingQuantity = obj.ItemNum.Value;
+                    int rowIndex = 0;
                     foreach (var item in itemCounts)
                     {
+                        rowIndex++;
                         // Stock is whole packs times pack size plus loose units. Example: 3 packs
                         // of 10 plus 4 loose is 34; dispensing 6 leaves 28, stored as 2 packs and
                         // 8 loose. A null pack count or pack size throws at Value.
                         int totalItemQuantity = ((item.ItemCountNum * item.ItemBulk) + (item.ScatteredCountNum ?? 0)).Value;
                    
-                        // Each matching count row has the full quantity subtracted; a null ItemNum
-                        // throws.
-                        int currentItemQuantity =totalItemQuantity - obj.ItemNum.Value;
+                        // The quantity is taken from the rows in turn, each up to its stock, and the
+                        // last row takes what remains; a null ItemNum throws.
+                        int deductQuantity = rowIndex == itemCounts.Count ? remainingQuantity : Math.Min(remainingQuantity, Math.Max(totalItemQuantity, 0));
+                        remainingQuantity -= deductQuantity;
+                        int currentItemQuantity =totalItemQuantity - deductQuantity;
                         // A pack size of 0 throws DivideByZeroException.
                         item.ItemCountNum = currentItemQuantity / item.ItemBulk;
                         // Below zero, C# truncation stores -5 as 0 packs and -5 loose.

@@ -76,11 +76,13 @@ public class HospitalTests
         Assert.Equal(1, Live("B_InHospital_RecordDetail", "H1"));
 
         int stock = DrugStore();
+        int second = Db.Stock("D1", (int)Db.Number("select WarehouseID from B_ItemCount where ID=@p0", stock), 1, 10, 0);
         bll.DoDrug(stay, line, "nurse");
         DataTable charge = Db.Rows("select ItemNum, TotalCost, Status, ItemStandard from B_InHospital_RecordDetail where ItemCode='D1'");
-        Assert.Equal(new object[] { 6L, 15m, "SM00032", "std-C1" }, new object[] { charge.Rows[0][0], Convert.ToDecimal(charge.Rows[0][1]), charge.Rows[0][2], charge.Rows[0][3] });
+        Assert.Equal(new object[] { 6L, 15m, "SM00032", "std-D1" }, new object[] { charge.Rows[0][0], Convert.ToDecimal(charge.Rows[0][1]), charge.Rows[0][2], charge.Rows[0][3] });
         Assert.Equal("SM00032", Db.Rows("select Status from B_InHospital_PrescriptionDetail where ID=@p0", line.ID).Rows[0][0]);
         Assert.Equal("2+8", Db.Stock(stock)); // 34 - 6 = 28
+        Assert.Equal("1+0", Db.Stock(second)); // the first row covered it all
     }
 
     [Fact]
