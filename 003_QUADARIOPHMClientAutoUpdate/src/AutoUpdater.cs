@@ -340,7 +340,10 @@ namespace QUADARIO.PHM.Client.AutoUpdate
 				notice("正在升级应用程序...");
 			}
 			System.Threading.Thread.Sleep(1000);
-			ChangeExecute();
+			if (!ChangeExecute())
+			{
+				return false;
+			}
 
 			if (notice != null)
 			{
@@ -372,9 +375,10 @@ namespace QUADARIO.PHM.Client.AutoUpdate
 			process.StartInfo.RedirectStandardError = true;
 			process.StartInfo.CreateNoWindow = true;
 			process.Start();
-			process.WaitForExit();
+			process.BeginErrorReadLine();
 			string output = process.StandardOutput.ReadToEnd();
-			if (output.IndexOf("Change Sucess!") > 0)
+			process.WaitForExit();
+			if (output.IndexOf("Change Sucess!") >= 0)
 			{ 
 				return true;
 			} 

@@ -188,6 +188,12 @@ public class AutoUpdaterTests : IClassFixture<UpdateServer>, IDisposable
 		Assert.Equal("old top.txt", Read("top.txt"));
 		Assert.False(Directory.Exists(Path.Combine(client, "backup")));
 		Assert.Equal("1.0.0.3", Config.LoadConfig(Path.Combine(client, "update.config")).Version);
+
+		// The change executor fails (its context.config names no data layer): the version is not saved.
+		Install(true, "1.0.0.3", "top.txt");
+		File.WriteAllText(Path.Combine(client, "context.config"), "<root><appSetting></appSetting></root>");
+		Run("OK", "-");
+		Assert.Equal("1.0.0.3", Config.LoadConfig(Path.Combine(client, "update.config")).Version);
 	}
 
 	[Fact]
