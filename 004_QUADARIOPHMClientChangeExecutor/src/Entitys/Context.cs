@@ -43,12 +43,13 @@ namespace QUADARIO.PHM.Client.ChangeExecutor.Entitys
                 apptype = doc.DocumentElement.SelectSingleNode("//context/apptype").InnerText;
             }
             string assemblyPath = doc.DocumentElement.SelectSingleNode("//context/assemblypath").InnerText;
-            // Only these four keys exist. The indexer's setter cannot add others.
+            // Only these five keys exist. The indexer's setter cannot add others.
             parameters = new Dictionary<string, string>();
             parameters.Add("oldversion", oldVersion);
             parameters.Add("newversion", newVerion);
             parameters.Add("dbconfig", dbconfig);
             parameters.Add("assemblypath", assemblyPath);
+            parameters.Add("apptype", apptype);
         }
         private Dictionary<string, string> parameters = new Dictionary<string, string>();
         /// <summary>
