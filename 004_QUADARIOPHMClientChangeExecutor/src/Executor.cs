@@ -102,7 +102,7 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
         {
             this.OldVersion = ParseInt(this.UpdateContext["oldversion"]);
             this.NewVersion = ParseInt(this.UpdateContext["newversion"]);
-            if (this.OldVersion < 0 && this.OldVersion > 9999)
+            if (this.OldVersion < 0 || this.OldVersion > 9999)
             {
                 throw new Exception("旧版本号不正确。");
             }

@@ -140,6 +140,7 @@ namespace ChangeExecutor.Tests
 
             string unreadable = Convert.ToBase64String(Encoding.UTF8.GetBytes("<context><oldversion>1</oldversion></context>"));
             Assert.Contains("变更失败:变更执行上下文内容解析失败。", Run(unreadable));
+            Assert.EndsWith("变更失败:旧版本号不正确。", Run(Context("")));
 
             // A database without M_ItemType: step 1003 fails, and 1004 never runs.
             File.WriteAllBytes(db, new byte[0]);
