@@ -536,8 +536,8 @@ namespace QUADARIO.PHM.DAL.SQL
             string strSql = "";
             strSql += "Select convert( varchar(10) , DATEPART(YEAR,getdate()) ) + '-' + convert( varchar(10) , DATEPART(mm, GestBirthday ) ) + '-' + convert( varchar(10) , DATEPART(dd, GestBirthday )) as NewGestBirthday,* From M_Gest ";
             strSql += "Where Status = 'SM00001' and IsDeleted = 0 and  ";
-            strSql += "(getdate() <= convert( varchar(10) , DATEPART(YEAR,getdate()) ) + '-' + convert( varchar(10) , DATEPART(mm, GestBirthday ) ) + '-' + convert( varchar(10) , DATEPART(dd, GestBirthday ))) and ";
-            strSql += "(DATEADD( dd , " + dayNum.ToString() + " , getdate()) >= convert( varchar(10) , DATEPART(YEAR,getdate()) ) + '-' + convert( varchar(10) , DATEPART(mm, GestBirthday ) ) + '-' + convert( varchar(10) , DATEPART(dd, GestBirthday ))) ";
+            strSql += "((DATEADD(yy, DATEDIFF(yy, GestBirthday, getdate()), GestBirthday) >= DATEADD(dd, DATEDIFF(dd, 0, getdate()), 0) and ";
+            strSql += "DATEADD(yy, DATEDIFF(yy, GestBirthday, getdate()), GestBirthday) < DATEADD(dd, DATEDIFF(dd, 0, getdate()) + " + (dayNum + 1).ToString() + ", 0)) or DATEADD(yy, DATEDIFF(yy, GestBirthday, getdate()) + 1, GestBirthday) < DATEADD(dd, DATEDIFF(dd, 0, getdate()) + " + (dayNum + 1).ToString() + ", 0)) ";
 
             return Executor.Query(strSql);
         }

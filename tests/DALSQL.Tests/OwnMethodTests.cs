@@ -34,8 +34,10 @@ public class OwnMethodTests
         DateTime soon = DateTime.Today.AddDays(1), late = DateTime.Today.AddDays(20);
         AddGest("birthday-soon", createdOn: DateTime.Now, birthday: new DateTime(1992, soon.Month, soon.Day));
         AddGest("birthday-late", createdOn: DateTime.Now, birthday: new DateTime(1992, late.Month, late.Day));
+        AddGest("birthday-today", createdOn: DateTime.Now, birthday: new DateTime(1992, DateTime.Today.Month, DateTime.Today.Day));
         string[] codes = gest.GetBirthdateData(7).Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["GestCode"]).ToArray();
-        Assert.Equal(soon.Year == DateTime.Today.Year, codes.Contains("birthday-soon"));
+        Assert.Contains("birthday-soon", codes);
+        Assert.Contains("birthday-today", codes);
         Assert.DoesNotContain("birthday-late", codes);
 
         int paid = AddGest("paid", DateTime.Now), owing = AddGest("owing", DateTime.Now);
