@@ -472,7 +472,7 @@ namespace QUADARIO.PHM.DAL.SQL
             StringBuilder strSql = new StringBuilder();
             string idNames;
             SqlParameter[] parameters = BuildIdParameters(deletecodes, out idNames);
-            strSql.AppendFormat("DELETE FROM B_Warehouse_BackRecordDetail where ID in ({0});", idNames);
+            strSql.AppendFormat("update B_Warehouse_BackRecordDetail set IsDeleted=1,ModifiedOn=GetDate() where ID in ({0});", idNames);
             int rows = Executor.ExecuteSql(strSql.ToString(), parameters);
             return rows > 0;
         }
