@@ -36,6 +36,8 @@ public class MasterDataTests
         int id = Dal.RoundTrip(dal, new M.GestLevel { LevelCode = "L1", LevelName = "Silver", DiscountRate = 95m }, m => m.LevelName = "Gold level", m => m.LevelName);
         Assert.Equal(1, dal.GetRecordCountByLevelName("Gold level"));
         Assert.Equal(0, dal.GetRecordCountByLevelName("Gold level", id.ToString()));
+        int second = dal.Add(new M.GestLevel { LevelCode = "L2", LevelName = "Bronze", DiscountRate = 98m });
+        Assert.Equal(second, Convert.ToInt32(((System.Data.DataRow)Assert.Single(dal.GetList(1, "", "ID desc").Tables[0].Rows))["ID"]));
         Dal.SoftDeleted(dal, id);
         Dal.Deleted(dal, id);
     }
