@@ -220,17 +220,20 @@ namespace QUADARIO.PHM.DAL.SQLite
 			StringBuilder sbSql=new StringBuilder();
 			sbSql.Append("SELECT ");        
 
-			if(Top>0)
-			{
-				sbSql.Append(" TOP "+Top.ToString());
-			}
 			sbSql.Append(" * ");
 			sbSql.Append(" FROM M_ItemDiscountRate ");
 			if(!string.IsNullOrEmpty(strWhere))
 			{
 				sbSql.AppendFormat(" WHERE {0} COLLATE NOCASE",strWhere);
 			}
-			sbSql.Append(" ORDER BY " + filedOrder);
+			if(!string.IsNullOrEmpty(filedOrder))
+			{
+				sbSql.Append(" ORDER BY " + filedOrder);
+			}
+			if(Top>0)
+			{
+				sbSql.Append(" LIMIT "+Top.ToString());
+			}
 			return Executor.Query(sbSql.ToString());
 		}
 
