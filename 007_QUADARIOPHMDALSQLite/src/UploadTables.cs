@@ -18,7 +18,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 	/// </summary>
 	public class UploadTables :DALBase, IUploadTables
 	{
-        private const string SQLiteGetTablesNameStr = "select type, name, tbl_name, sql from sqlite_master order by type";
+        private const string SQLiteGetTablesNameStr = "select type, name, tbl_name, sql from sqlite_master order by case type when 'table' then 0 else 1 end, type";
         private SQLiteConnection Sourceconnection;
         /// <summary>
 		/// 复制对象并清空数据准备进行数据上传对象
@@ -180,13 +180,14 @@ namespace QUADARIO.PHM.DAL.SQLite
             bool backvalue = false;
             SQLStringList.Clear();
             DataSet ds = new DataSet();
-            using (Sourceconnection = new SQLiteConnection(SourceConnectStr))
+            Sourceconnection = new SQLiteConnection(SourceConnectStr);
             {
                 try
                 {
                     Sourceconnection.Open();
                     SQLiteDataAdapter dadapter = new SQLiteDataAdapter(SQLiteGetTablesNameStr, Sourceconnection);
                     dadapter.Fill(ds, "ds");
+                    Sourceconnection.Close();
                 }
                 catch (SQLiteException e)
                 {
@@ -277,7 +278,7 @@ namespace QUADARIO.PHM.DAL.SQLite
                                         }
                                         else if (dt_source.Tables[0].Rows[i]["type"].ToString().ToUpper().StartsWith("DATETIME"))
                                         {
-                                            ss = ss + " null,";
+                                            ss = ss + " datetime(CURRENT_TIMESTAMP,'localtime'),";
                                         }
                                         else if (dt_source.Tables[0].Rows[i]["type"].ToString().ToUpper().StartsWith("VARCHAR"))
                                         {
@@ -286,6 +287,10 @@ namespace QUADARIO.PHM.DAL.SQLite
                                         else if (dt_source.Tables[0].Rows[i]["type"].ToString().ToUpper().StartsWith("TEXT"))
                                         {
                                             ss = ss + " '',";
+                                        }
+                                        else
+                                        {
+                                            ss = ss + " 0,";
                                         }
                                     }
                                     else
@@ -689,10 +694,6 @@ namespace QUADARIO.PHM.DAL.SQLite
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("SELECT ");
-			if(Top>0)
-			{
-                strSql.Append(" TOP " + Top.ToString());
-			}
 			strSql.Append(" * ");
 			strSql.Append(" FROM S_UploadTables ");
 			if(!string.IsNullOrEmpty(strWhere))
@@ -700,6 +701,10 @@ namespace QUADARIO.PHM.DAL.SQLite
                 strSql.AppendFormat(" WHERE {0} COLLATE NOCASE", strWhere);
 			}
             strSql.Append(" ORDER BY " + filedOrder);
+			if(Top>0)
+			{
+                strSql.Append(" LIMIT " + Top.ToString());
+			}
             return Executor.Query(strSql.ToString());
 		}
 
