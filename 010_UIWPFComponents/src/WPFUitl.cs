@@ -263,7 +263,8 @@ namespace UI.WPFComponents
             Bitmap startbitmap;
             using (var ms = new MemoryStream(bytes))
             {
-                startbitmap = (Bitmap)System.Drawing.Image.FromStream(ms);
+                using (var img = System.Drawing.Image.FromStream(ms))
+                    startbitmap = new Bitmap(img);
                 ms.Close();
                 ms.Dispose();
             }
@@ -403,7 +404,7 @@ namespace UI.WPFComponents
                     // earlier batches stay if a later one fails. Columns are mapped by position.
                     bulk.BatchSize = 100;
                     bulk.NotifyAfter = 100;
-                    bulk.DestinationTableName = sheetName;
+                    bulk.DestinationTableName = tableName;
                     bulk.WriteToServer(data.Tables[0]);
                 }
             }
