@@ -78,6 +78,7 @@ namespace UI.WPFComponents
                         rootPath += Path.DirectorySeparatorChar;
                     if (!targetPath.StartsWith(rootPath, StringComparison.OrdinalIgnoreCase))
                         throw new InvalidDataException("The entry " + theEntry.Name + " is outside of the release directory.");
+                    Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
                     FileStream streamWriter = File.Create(targetPath);
 
                     int size = 2048;

@@ -65,6 +65,15 @@ public class UIComponentsTests
         }
         Assert.Throws<InvalidDataException>(() => ZipHelper.UnZip(evil, dir + "/in/"));
         Assert.False(File.Exists(Path.Combine(dir, "evil.txt")));
+
+        string nested = Path.Combine(dir, "nested.zip");
+        using (var zip = new ZipOutputStream(File.Create(nested)))
+        {
+            zip.PutNextEntry(new ZipEntry("sub/a.txt"));
+            zip.Write(new byte[] { 65 }, 0, 1);
+        }
+        ZipHelper.UnZip(nested, dir + "/nested/");
+        Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "nested", "sub", "a.txt")));
         Directory.Delete(dir, true);
     }
 }
