@@ -490,8 +490,9 @@ namespace QUADARIO.PHM.BLL
         /// <param name="model"></param>
         private void SettleAccountsStock(QUADARIO.PHM.Client.IDAL.IDBRequest request, QUADARIO.PHM.Model.Foster_Record model, ServiceContext content)
         {
-            // For each detail line with a warehouse, its ItemNum is deducted from every matching
-            // stock row, working in loose units. Lines without a warehouse change no stock but are
+            // For each detail line with a warehouse, its ItemNum is taken from the matching stock
+            // rows in turn, each up to its stock and the last taking what remains, working in loose
+            // units. Lines without a warehouse change no stock but are
             // still marked SM00040.
             Foster_RecordDetail patientrecordDetailBll = new Foster_RecordDetail();
             ICollection<QUADARIO.PHM.Model.Foster_RecordDetail> items = patientrecordDetailBll.GetItems(request, model);
@@ -505,15 +506,21 @@ namespace QUADARIO.PHM.BLL
                     ICollection<QUADARIO.PHM.Model.ItemCount> itemCount = itemCountBll.GetItemCountByCount(request, item.ItemCode, item.WarehouseID.ToString());
                     if (itemCount.Count > 0)
                     {
+                        int remainingQuantity = item.ItemNum.Value;
+                        int rowIndex = 0;
                         foreach (var itemCountDetail in itemCount)
                         {
+                            rowIndex++;
                             // Converts stock to loose units, subtracts, and splits the result
                             // back. Example: 3 packs with ItemBulk 10 plus 4 loose is 34;
                             // deducting 5 leaves 29, stored as 2 packs and 9 loose. ItemBulk must
                             // be non-zero and ItemCountNum and ItemNum set, or this throws and the
                             // checkout is cancelled. A negative result truncates toward zero, e.g.
                             // -6 gives 0 packs and -6 loose.
-                            int count = (itemCountDetail.ItemCountNum * itemCountDetail.ItemBulk + (itemCountDetail.ScatteredCountNum == null ? 0 : itemCountDetail.ScatteredCountNum.Value)).Value - item.ItemNum.Value;
+                            int totalItemQuantity = (itemCountDetail.ItemCountNum * itemCountDetail.ItemBulk + (itemCountDetail.ScatteredCountNum == null ? 0 : itemCountDetail.ScatteredCountNum.Value)).Value;
+                            int deductQuantity = rowIndex == itemCount.Count ? remainingQuantity : Math.Min(remainingQuantity, Math.Max(totalItemQuantity, 0));
+                            remainingQuantity -= deductQuantity;
+                            int count = totalItemQuantity - deductQuantity;
                             itemCountDetail.ItemCountNum = count / itemCountDetail.ItemBulk;
                             itemCountDetail.ScatteredCountNum = count % itemCountDetail.ItemBulk;
                             itemCountDetail.ModifiedBy = content.Identity;

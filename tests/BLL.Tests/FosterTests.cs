@@ -60,6 +60,7 @@ public class FosterTests
         int id = Add(stay);
         int stock = Db.Stock("G1", 1, 3, 10, 4);
         int otherStore = Db.Stock("G1", 2, 3, 10, 4);
+        int second = Db.Stock("G1", 1, 1, 10, 0);
         new BLL.Foster_RecordDetail().Add(new M.Foster_RecordDetail { FosterID = id, FosterNo = "F1", ItemCode = "G1", ItemNum = 5, SellPrice = 2, TotalCost = 10, WarehouseID = 1, ModifiedOn = DateTime.Now });
         Db.Prompt(id, "寄养预付不足提醒");
         Db.Prompt(id, "寄养过期提醒");
@@ -71,6 +72,7 @@ public class FosterTests
 
         Assert.Equal("2+9", Db.Stock(stock)); // 3*10+4 = 34, less 5 = 29
         Assert.Equal("3+4", Db.Stock(otherStore));
+        Assert.Equal("1+0", Db.Stock(second)); // the first row covered it all
         Assert.Equal(2, Db.Number("select count(*) from B_Foster_RecordDetail where FosterNo='F1' and PaidStatus='SM00040' and ModifiedBy='cashier'"));
         Assert.Equal(0, Db.Number("select count(*) from B_Prompt where RelationID=@p0 and IsDeleted=0", id));
         Assert.Equal(1, Db.Number("select count(*) from B_Prompt where IsDeleted=0"));
