@@ -106,7 +106,7 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
             {
                 throw new Exception("旧版本号不正确。");
             }
-            if (this.NewVersion < 0 && this.NewVersion > 9999)
+            if (this.NewVersion < 0 || this.NewVersion > 9999)
             {
                 throw new Exception("新版本号不正确。");
             }
