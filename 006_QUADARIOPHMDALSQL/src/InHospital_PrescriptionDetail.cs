@@ -392,7 +392,7 @@ namespace QUADARIO.PHM.DAL.SQL
             }
             strSql.Append(" ) TT");
             strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex);
-            return DbHelperSQL.Query(strSql.ToString());
+            return Executor.Query(strSql.ToString());
         }
 
         /// <summary>

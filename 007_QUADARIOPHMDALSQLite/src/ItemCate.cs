@@ -311,7 +311,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 			}
 			sbSql.Append(" ) TT");
             sbSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex); 
-			return DbHelperSQLite.Query(sbSql.ToString());
+			return Executor.Query(sbSql.ToString());
 		}
 
 		/// <summary>

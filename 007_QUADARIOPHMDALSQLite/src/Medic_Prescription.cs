@@ -373,7 +373,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 			}
             strSql.Append(" ) TT");
             strSql.AppendFormat(" WHERE TT.Row between {0} and {1}", startIndex, endIndex);
-            return DbHelperSQLite.Query(strSql.ToString());
+            return Executor.Query(strSql.ToString());
 		}
 
 		/// <summary>
