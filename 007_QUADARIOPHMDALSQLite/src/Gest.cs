@@ -568,8 +568,8 @@ namespace QUADARIO.PHM.DAL.SQLite
 			strSQL += "     strftime('%Y',datetime('now', 'localtime')) || '-' || strftime('%m-%d',GestBirthday) as NewGestBirthday,*     ";
 			strSQL += "From M_Gest     ";
 			strSQL += "Where  Status = 'SM00001' and IsDeleted=0 And ";
-			strSQL += "       (datetime('now', 'localtime') <= strftime('%Y',datetime('now', 'localtime')) || '-' || strftime('%m-%d',GestBirthday)) And ";
-			strSQL += "       (datetime('now', 'localtime' , 'start of day','" + dayNum.ToString() + " days') >= strftime('%Y',datetime('now', 'localtime')) || '-' || strftime('%m-%d',GestBirthday)); ";
+			strSQL += "       ((strftime('%Y',datetime('now', 'localtime')) || '-' || strftime('%m-%d',GestBirthday) between date('now', 'localtime') and date('now', 'localtime', '" + dayNum.ToString() + " days')) Or ";
+			strSQL += "       ((strftime('%Y',datetime('now', 'localtime')) + 1) || '-' || strftime('%m-%d',GestBirthday) <= date('now', 'localtime', '" + dayNum.ToString() + " days'))); ";
 			return Executor.Query(strSQL);
 		}
 		#endregion  BasicMethod

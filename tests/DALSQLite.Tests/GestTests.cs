@@ -27,7 +27,8 @@ public class GestTests
         int id = Dal.RoundTrip(dal, new M.Gest { GestCode = "G1", GestName = "Lee", IsVIP = "SM00054", Status = "SM00001", GestBirthday = tomorrow.AddYears(-28),
             CreatedOn = DateTime.Today, IsDeleted = 0 }, m => m.GestName = "Lee Mei", m => m.GestName);
         Assert.Equal(weeks + 1, dal.GetWeekRecordCount());
-        Assert.Equal(births + (tomorrow.Year == DateTime.Today.Year ? 1 : 0), dal.GetBirthdateData(2).Tables[0].Rows.Count);
+        Dal.Sql("INSERT INTO M_Gest (GestCode, Status, GestBirthday, IsDeleted) VALUES ('G2', 'SM00001', '" + DateTime.Today.AddYears(-30).ToString("yyyy-MM-dd HH:mm:ss") + "', 0)");
+        Assert.Equal(births + 2, dal.GetBirthdateData(2).Tables[0].Rows.Count);
 
         // Paying sets the member paid; a member with an unpaid sale (V_NoPaidGest) is set back to unpaid.
         int owing = NewGest("Owing", "SM00051");
