@@ -273,10 +273,6 @@ namespace QUADARIO.PHM.DAL.SQLite
 			StringBuilder sbSql=new StringBuilder();
 			sbSql.Append("SELECT ");        
 
-			if(Top>0)
-			{
-				sbSql.Append(" TOP "+Top.ToString());
-			}
 			sbSql.Append(" * ");
 			sbSql.Append(" FROM M_ItemCate ");
 			if(!string.IsNullOrEmpty(strWhere))
@@ -284,6 +280,10 @@ namespace QUADARIO.PHM.DAL.SQLite
 				sbSql.AppendFormat(" WHERE {0} COLLATE NOCASE",strWhere);
 			}
 			sbSql.Append(" ORDER BY " + filedOrder);
+			if(Top>0)
+			{
+				sbSql.Append(" LIMIT "+Top.ToString());
+			}
 			return Executor.Query(sbSql.ToString());
 		}
 

@@ -383,10 +383,6 @@ namespace QUADARIO.PHM.DAL.SQLite
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("SELECT ");
-			if(Top>0)
-			{
-				strSql.Append(" TOP "+Top.ToString());
-			}
 			strSql.Append(" * ");
 			strSql.Append(" FROM B_Store_DirectSellDetail ");
             if (!string.IsNullOrEmpty(strWhere))
@@ -394,6 +390,10 @@ namespace QUADARIO.PHM.DAL.SQLite
 				strSql.AppendFormat(" WHERE {0} COLLATE NOCASE", strWhere);
 			}
             strSql.Append(" ORDER BY "+filedOrder);
+			if(Top>0)
+			{
+				strSql.Append(" LIMIT "+Top.ToString());
+			}
             return Executor.Query(strSql.ToString());
 		}
 
