@@ -537,7 +537,7 @@ namespace QUADARIO.PHM.DAL.SQLite
             string strdate = @"CAST(
                     case
                         cast (strftime('%w',datetime(CURRENT_TIMESTAMP,'localtime')) as integer)
-                        when 0 then -7
+                        when 0 then -6
                         else (-1 * (strftime('%w',datetime(CURRENT_TIMESTAMP,'localtime')) - 1))
                     end as TEXT
                     )  || ' day'";
