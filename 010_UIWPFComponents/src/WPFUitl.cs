@@ -280,7 +280,8 @@ namespace UI.WPFComponents
             Bitmap startbitmap;
             using (var ms = new MemoryStream(bytes))
             {
-                startbitmap = (Bitmap)System.Drawing.Image.FromStream(ms);
+                using (var img = System.Drawing.Image.FromStream(ms))
+                    startbitmap = new Bitmap(img);
                 ms.Close();
                 ms.Dispose();
             }
