@@ -13,7 +13,7 @@ public class ExecutorTests
     private static string Run(string oldVersion)
     {
         string dir = Path.Combine(Path.GetTempPath(), "DALSQL.Tests.Executor");
-        string bin = Path.Combine(StandIn.Root, "004_QUADARIOPHMClientChangeExecutor/bin/Debug/net48");
+        string bin = Path.Combine(StandIn.Root, "QUADARIO.PHM.Client.ChangeExecutor/bin/Debug/net48");
         Directory.CreateDirectory(dir);
         foreach (string f in Directory.GetFiles(bin))
             File.Copy(f, Path.Combine(dir, Path.GetFileName(f)), true);
@@ -38,7 +38,7 @@ public class ExecutorTests
         using (StandIn db = new StandIn(Connection))
         {
             Assert.EndsWith("Change Sucess!", Run("0").Trim());
-            string schema = File.ReadAllText(Path.Combine(StandIn.Root, "006_QUADARIOPHMDALSQL/sql/QUADARIO.PHM.SQL.sql"));
+            string schema = File.ReadAllText(Path.Combine(StandIn.Root, "QUADARIO.PHM.DAL.SQL/sql/QUADARIO.PHM.SQL.sql"));
             Assert.Equal(schema.Split(new[] { "CREATE TABLE" }, StringSplitOptions.None).Length - 1, db.Execute("SELECT COUNT(*) FROM sys.tables"));
         }
     }

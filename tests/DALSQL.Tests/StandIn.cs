@@ -61,7 +61,7 @@ public sealed class ConfiguredStandIn : StandIn
 {
     public ConfiguredStandIn() : base(Constant.ConnectionString)
     {
-        Execute(File.ReadAllText(Path.Combine(Root, "006_QUADARIOPHMDALSQL/sql/QUADARIO.PHM.SQL.sql")));
+        Execute(File.ReadAllText(Path.Combine(Root, "QUADARIO.PHM.DAL.SQL/sql/QUADARIO.PHM.SQL.sql")));
     }
 }
 
