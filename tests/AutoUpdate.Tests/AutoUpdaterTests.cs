@@ -150,7 +150,7 @@ public class AutoUpdaterTests : IClassFixture<UpdateServer>, IDisposable
 	}
 
 	[Fact]
-	public void AU1_UpdateReplacesAndAddsFilesRunsExecutorAndSavesVersion()
+	public void UpdateReplacesAndAddsFilesRunsExecutorAndSavesVersion()
 	{
 		Install(true, "1.0.0.3", "top.txt");
 		Serve(new[] { "top.txt", "", "new top" }, new[] { "sub.txt", "location1", "new sub" });
@@ -173,7 +173,7 @@ public class AutoUpdaterTests : IClassFixture<UpdateServer>, IDisposable
 	}
 
 	[Fact]
-	public void AU2_NoDialogWhenDisabledOrUnchanged_CancelDownloadsNothing()
+	public void NoDialogWhenDisabledOrUnchanged_CancelDownloadsNothing()
 	{
 		Serve(new[] { "top.txt", "", "new top" });
 
@@ -197,7 +197,7 @@ public class AutoUpdaterTests : IClassFixture<UpdateServer>, IDisposable
 	}
 
 	[Fact]
-	public void AU3_FilteredFileIsNeitherDownloadedNorKept_GetVersion()
+	public void FilteredFileIsNeitherDownloadedNorKept_GetVersion()
 	{
 		Install(true, "1.0.0.3", "top.txt", "skip.txt");
 		Serve(new[] { "top.txt", "", "new top" }, new[] { "skip.txt", "", "new skip" });

@@ -5,7 +5,7 @@ using Xunit;
 using BLL = QUADARIO.PHM.BLL;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>BL1 and BL2: foster stays and their lines, through the BLL on a database made from the shipped schema.</summary>
+/// <summary>Foster stays and their lines, through the BLL on a database made from the shipped schema.</summary>
 public class FosterTests
 {
     private readonly BLL.Foster_Record bll = new BLL.Foster_Record();

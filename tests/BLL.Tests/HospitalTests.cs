@@ -7,7 +7,7 @@ using Xunit;
 using BLL = QUADARIO.PHM.BLL;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>BL3: hospital stays, through the BLL on a database made from the shipped schema.</summary>
+/// <summary>Hospital stays, through the BLL on a database made from the shipped schema.</summary>
 public class HospitalTests
 {
     private readonly BLL.InHospital_Record bll = new BLL.InHospital_Record();

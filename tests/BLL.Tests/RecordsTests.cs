@@ -4,7 +4,7 @@ using Xunit;
 using BLL = QUADARIO.PHM.BLL;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>BL4: hospital deposits, health notes, prescriptions and their lines, payment records, through their BLL classes.</summary>
+/// <summary>Hospital deposits, health notes, prescriptions and their lines, payment records, through their BLL classes.</summary>
 public class RecordsTests
 {
     public RecordsTests()

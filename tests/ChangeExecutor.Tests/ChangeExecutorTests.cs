@@ -88,7 +88,7 @@ namespace ChangeExecutor.Tests
         }
 
         [Fact]
-        public void CE1_FromZero_CreatesClientDatabase()
+        public void FromZero_CreatesClientDatabase()
         {
             File.WriteAllBytes(db, new byte[0]);
 
@@ -106,7 +106,7 @@ namespace ChangeExecutor.Tests
         }
 
         [Fact]
-        public void CE1_UpgradeFrom1001_FillsInputCodeAndCreatesDiscountTable_RerunChangesNothing()
+        public void UpgradeFrom1001_FillsInputCodeAndCreatesDiscountTable_RerunChangesNothing()
         {
             Sql("CREATE TABLE M_ItemType (ID INTEGER PRIMARY KEY AUTOINCREMENT, ItemCode TEXT, ItemName TEXT, IsDeleted INTEGER);" +
                 "INSERT INTO M_ItemType(ItemCode,ItemName,IsDeleted) VALUES ('I1','阿莫西林',0),('I2','犬用驱虫药2号',0);");
@@ -134,7 +134,7 @@ namespace ChangeExecutor.Tests
         }
 
         [Fact]
-        public void CE3_Refusals()
+        public void Refusals()
         {
             Assert.Contains("参数格式不正确。", Run());
 

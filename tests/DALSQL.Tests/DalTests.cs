@@ -6,7 +6,7 @@ using QUADARIO.PHM.Client.Factory;
 using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 
-/// <summary>DS-S: every 006 class through the factory on the SQL Server stand-in.</summary>
+/// <summary>Every QUADARIO.PHM.DAL.SQL class through the factory on the SQL Server stand-in.</summary>
 [Collection("StandIn")]
 public class DalTests
 {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using Xunit;
 
-/// <summary>CE2: the change executor's SQL Server branch, run as the updater runs it, against its own stand-in.</summary>
+/// <summary>The change executor's SQL Server branch, run as the updater runs it, against its own stand-in.</summary>
 public class ExecutorTests
 {
     private const string Connection = "Data Source=127.0.0.1,14734;Initial Catalog=PHM;User ID=phm;Password=phm;Connect Timeout=10";

@@ -6,7 +6,7 @@ using QUADARIO.PHM.Client.IDAL;
 using QUADARIO.PHM.Model;
 using Xunit;
 
-/// <summary>The 006 methods with their own T-SQL (date functions, grouping, views, batches) on the stand-in.</summary>
+/// <summary>The QUADARIO.PHM.DAL.SQL methods with their own T-SQL (date functions, grouping, views, batches) on the stand-in.</summary>
 [Collection("StandIn")]
 public class OwnMethodTests
 {

@@ -67,7 +67,7 @@ static class Dal
         Assert.Equal(1, Found(dal, "ID=" + id + " and IsDeleted=1"));
     }
 
-    /// <summary>Runs SQL on the test database: rows of tables no 007 class writes, and checks.</summary>
+    /// <summary>Runs SQL on the test database: rows of tables no QUADARIO.PHM.DAL.SQLite class writes, and checks.</summary>
     public static object Sql(string sql)
     {
         using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + SchemaDatabase.ConfiguredPath))

@@ -5,7 +5,7 @@ using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>DS-L: members, pets, images, deposits, messages and reminders.</summary>
+/// <summary>Members, pets, images, deposits, messages and reminders.</summary>
 public class GestTests
 {
     internal static int NewGest(string name, string paidStatus = null)

@@ -5,7 +5,7 @@ using QUADARIO.PHM.Common;
 using Xunit;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>DS-L: dealers, enterprise, levels, item categories, types and rates, persons, menus, sheets.</summary>
+/// <summary>Dealers, enterprise, levels, item categories, types and rates, persons, menus, sheets.</summary>
 public class MasterDataTests
 {
     [Fact]

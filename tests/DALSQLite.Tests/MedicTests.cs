@@ -5,7 +5,7 @@ using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>DS-L: treatment, registration, vaccines, prescriptions, exams, templates and the charge views.</summary>
+/// <summary>Treatment, registration, vaccines, prescriptions, exams, templates and the charge views.</summary>
 public class MedicTests
 {
     /// <summary>A member, a pet and a treatment record; returns the treatment ID.</summary>

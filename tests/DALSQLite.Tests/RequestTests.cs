@@ -4,7 +4,7 @@ using QUADARIO.PHM.Client.Factory;
 using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 
-/// <summary>Request rules of the SQLite data layer (DS-T), through the factory as the client uses it.</summary>
+/// <summary>Request rules of the SQLite data layer, through the factory as the client uses it.</summary>
 public class RequestTests
 {
     public RequestTests()

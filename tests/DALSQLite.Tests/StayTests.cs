@@ -4,7 +4,7 @@ using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>DS-L: foster and hospital stays, their lines and prescriptions, settlements, and the reminders built from stays.</summary>
+/// <summary>Foster and hospital stays, their lines and prescriptions, settlements, and the reminders built from stays.</summary>
 public class StayTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>DS-L: stock in, inventory, moves, stock out, direct sales.</summary>
+/// <summary>Stock in, inventory, moves, stock out, direct sales.</summary>
 public class StoreTests
 {
     [Fact]

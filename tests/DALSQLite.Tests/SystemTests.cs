@@ -4,7 +4,7 @@ using QUADARIO.PHM.Client.IDAL;
 using Xunit;
 using M = QUADARIO.PHM.Model;
 
-/// <summary>DS-L: logs and the upload of the local database.</summary>
+/// <summary>Logs and the upload of the local database.</summary>
 public class SystemTests
 {
     [Fact]

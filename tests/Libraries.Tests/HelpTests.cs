@@ -11,7 +11,7 @@ public class Car
 
 public class HelpTests
 {
-    [Fact] // HP1
+    [Fact]
     public void DES_RoundTripsWithInnerKey_RefusesNonHex()
     {
         Assert.Equal("01b5e4d2e7a185f4", Utility.EncryptDESEx("hello"));
@@ -19,7 +19,7 @@ public class HelpTests
         Assert.Throws<FormatException>(() => Utility.DecryptDESEx("zz01b5e4d2e7a185"));
     }
 
-    [Fact] // HP2
+    [Fact]
     public void Xml_SerialisesWithoutDeclaration_DiffsChangedPropertiesOnly()
     {
         var a = new Car { Name = "A" };

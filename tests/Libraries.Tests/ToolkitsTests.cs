@@ -25,7 +25,7 @@ public class ToolkitsTests
 
     static List<int> Route(List<PathFinderNode> path) => path.Select(n => n.NodeNum).ToList();
 
-    [Fact] // TK1
+    [Fact]
     public void FindPath_ReturnsChainFromEndToStart()
     {
         var path = new PathFinderGraph(Graph(4, 0, 1, 1, 2, 2, 3)).FindPath(0, 3);
@@ -59,7 +59,7 @@ public class ToolkitsTests
         Assert.Equal(new[] { 3, 2, 1, 0 }, Route(finder.FindPath(0, 3)));
     }
 
-    [Fact] // TK2
+    [Fact]
     public void MoneyText_ConvertsBothWays()
     {
         var old = Thread.CurrentThread.CurrentCulture;
@@ -84,7 +84,7 @@ public class ToolkitsTests
         public static List<string> Uris => loadedUri;
     }
 
-    [Fact] // TK3
+    [Fact]
     public void SerialDownloader_LoadsQueueByPriority_OneAtATime()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);

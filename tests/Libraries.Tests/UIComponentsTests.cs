@@ -8,7 +8,7 @@ using Xunit;
 
 public class UIComponentsTests
 {
-    [Fact] // UI2
+    [Fact]
     public void ExDataTable_NumbersRowsAndRanksDescending()
     {
         var table = new ExDataTable();
@@ -37,7 +37,7 @@ public class UIComponentsTests
         File.Delete(page);
     }
 
-    [Fact] // UI3
+    [Fact]
     public void Zip_RoundTripsOneFile_UnZipRefusesEntryOutsideTarget()
     {
         string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
