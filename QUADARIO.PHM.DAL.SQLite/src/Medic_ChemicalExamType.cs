@@ -11,7 +11,7 @@ namespace QUADARIO.PHM.DAL.SQLite
     using DBUtility;
     using Client.IDAL;
     using Model;
-    using PHMParameter = System.Data.SQLite.SQLiteParameter;
+    using System.Data.SQLite;
 
     #endregion
 
@@ -47,11 +47,11 @@ namespace QUADARIO.PHM.DAL.SQLite
             strSql.Append(") VALUES (");
             strSql.Append("@ItemCode,@ItemName,@CheTestName,@CheTestUnit,@CreatedBy,@CreatedOn,@ModifiedBy,@ModifiedOn,@IsDeleted");
             strSql.Append(") " + ";select LAST_INSERT_ROWID()");
-            PHMParameter[] parameters =
+            SQLiteParameter[] parameters =
                 {
-                    new PHMParameter("@ItemCode", DbType.String), new PHMParameter("@ItemName", DbType.String), new PHMParameter("@CheTestName", DbType.String),
-                    new PHMParameter("@CheTestUnit", DbType.String), new PHMParameter("@CreatedBy", DbType.String), new PHMParameter("@CreatedOn", DbType.DateTime),
-                    new PHMParameter("@ModifiedBy", DbType.String), new PHMParameter("@ModifiedOn", DbType.DateTime), new PHMParameter("@IsDeleted", DbType.Int32)
+                    new SQLiteParameter("@ItemCode", DbType.String), new SQLiteParameter("@ItemName", DbType.String), new SQLiteParameter("@CheTestName", DbType.String),
+                    new SQLiteParameter("@CheTestUnit", DbType.String), new SQLiteParameter("@CreatedBy", DbType.String), new SQLiteParameter("@CreatedOn", DbType.DateTime),
+                    new SQLiteParameter("@ModifiedBy", DbType.String), new SQLiteParameter("@ModifiedOn", DbType.DateTime), new SQLiteParameter("@IsDeleted", DbType.Int32)
                 };
             parameters[0].Value = IsNull(model.ItemCode);
             parameters[1].Value = IsNull(model.ItemName);
@@ -88,12 +88,12 @@ namespace QUADARIO.PHM.DAL.SQLite
             strSql.Append(" ModifiedOn = @ModifiedOn,");
             strSql.Append(" IsDeleted = @IsDeleted");
             strSql.Append(" WHERE 1=1 AND ID=@ID COLLATE NOCASE");
-            PHMParameter[] parameters =
+            SQLiteParameter[] parameters =
                 {
-                    new PHMParameter("@ID", DbType.Int32), new PHMParameter("@ItemCode", DbType.String), new PHMParameter("@ItemName", DbType.String),
-                    new PHMParameter("@CheTestName", DbType.String), new PHMParameter("@CheTestUnit", DbType.String), new PHMParameter("@CreatedBy", DbType.String),
-                    new PHMParameter("@CreatedOn", DbType.DateTime), new PHMParameter("@ModifiedBy", DbType.String), new PHMParameter("@ModifiedOn", DbType.DateTime),
-                    new PHMParameter("@IsDeleted", DbType.Int32)
+                    new SQLiteParameter("@ID", DbType.Int32), new SQLiteParameter("@ItemCode", DbType.String), new SQLiteParameter("@ItemName", DbType.String),
+                    new SQLiteParameter("@CheTestName", DbType.String), new SQLiteParameter("@CheTestUnit", DbType.String), new SQLiteParameter("@CreatedBy", DbType.String),
+                    new SQLiteParameter("@CreatedOn", DbType.DateTime), new SQLiteParameter("@ModifiedBy", DbType.String), new SQLiteParameter("@ModifiedOn", DbType.DateTime),
+                    new SQLiteParameter("@IsDeleted", DbType.Int32)
                 };
             parameters[0].Value = IsNull(model.ID);
             parameters[1].Value = IsNull(model.ItemCode);
@@ -122,9 +122,9 @@ namespace QUADARIO.PHM.DAL.SQLite
             var strSql = new StringBuilder();
             strSql.Append("DELETE FROM B_Medic_ChemicalExamType ");
             strSql.Append(" WHERE ID=@ID");
-            PHMParameter[] parameters =
+            SQLiteParameter[] parameters =
                 {
-                    new PHMParameter("@ID", DbType.Int32, 4)
+                    new SQLiteParameter("@ID", DbType.Int32, 4)
                 };
             parameters[0].Value = ID;
 
@@ -161,9 +161,9 @@ namespace QUADARIO.PHM.DAL.SQLite
             strSql.Append("select ID,ItemCode,ItemName,CheTestName,CheTestUnit,CreatedBy,CreatedOn,ModifiedBy,ModifiedOn,IsDeleted");
             strSql.Append(" from B_Medic_ChemicalExamType ");
             strSql.Append(" where ID=@ID");
-            PHMParameter[] parameters =
+            SQLiteParameter[] parameters =
                 {
-                    new PHMParameter("@ID", DbType.Int32, 4)
+                    new SQLiteParameter("@ID", DbType.Int32, 4)
                 };
             parameters[0].Value = ID;
 
@@ -406,9 +406,9 @@ namespace QUADARIO.PHM.DAL.SQLite
             strSql.Append("select * ");
             strSql.Append(" FROM B_Medic_ChemicalExamType ");
             strSql.Append(" where " + str);
-            PHMParameter[] parameters =
+            SQLiteParameter[] parameters =
                 {
-                    new PHMParameter("@ItemCode", DbType.String), new PHMParameter("@PetRaceName", DbType.String), new PHMParameter("@Month", DbType.Int32)
+                    new SQLiteParameter("@ItemCode", DbType.String), new SQLiteParameter("@PetRaceName", DbType.String), new SQLiteParameter("@Month", DbType.Int32)
                 };
             parameters[0].Value = IsNull(code);
             parameters[1].Value = IsNull(mdicTypeName);
