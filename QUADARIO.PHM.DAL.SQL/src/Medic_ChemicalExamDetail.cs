@@ -25,34 +25,34 @@ namespace QUADARIO.PHM.DAL.SQL
             sb.Append("@ExamTypeID,@ChemicalExamID,@ChemicalExamName,@ExamName,@ExamValue,@ExamUpLimit,@ExamDownlimit,@CheTestWord,@ExamPiece,@ExamAge,@ExamSign,@Status,@PaidStatus,@CreatedBy,@CreatedOn,@ModifiedBy,@ModifiedOn,@IsDeleted");
             sb.Append(") ");
             sb.Append(";SELECT @@IDENTITY");
-            SqlParameter[] parameterArray = new SqlParameter[] { 
+            SqlParameter[] parameters = new SqlParameter[] { 
                 new SqlParameter("@ExamTypeID", SqlDbType.Int), new SqlParameter("@ChemicalExamID", SqlDbType.Int), new SqlParameter("@ChemicalExamName", SqlDbType.VarChar), new SqlParameter("@ExamName", SqlDbType.VarChar), new SqlParameter("@ExamValue", SqlDbType.Decimal), new SqlParameter("@ExamUpLimit", SqlDbType.Decimal), new SqlParameter("@ExamDownlimit", SqlDbType.Decimal), new SqlParameter("@CheTestWord", SqlDbType.VarChar), new SqlParameter("@ExamPiece", SqlDbType.VarChar), new SqlParameter("@ExamAge", SqlDbType.VarChar), 
                 new SqlParameter("@ExamSign", SqlDbType.Int), new SqlParameter("@Status", SqlDbType.VarChar), new SqlParameter("@PaidStatus", SqlDbType.VarChar), new SqlParameter("@CreatedBy", SqlDbType.VarChar), new SqlParameter("@CreatedOn", SqlDbType.DateTime), new SqlParameter("@ModifiedBy", SqlDbType.VarChar), new SqlParameter("@ModifiedOn", SqlDbType.DateTime), new SqlParameter("@IsDeleted", SqlDbType.Int)
              };
-            parameterArray[0].Value = IsNull(model.ExamTypeID);
-            parameterArray[1].Value = IsNull(model.ChemicalExamID);
-            parameterArray[2].Value = IsNull(model.ChemicalExamName);
-            parameterArray[3].Value = IsNull(model.ExamName);
-            parameterArray[4].Value = IsNull(model.ExamValue);
-            parameterArray[5].Value = IsNull(model.ExamUpLimit);
-            parameterArray[6].Value = IsNull(model.ExamDownlimit);
-            parameterArray[7].Value = IsNull(model.CheTestWord);
-            parameterArray[8].Value = IsNull(model.ExamPiece);
-            parameterArray[9].Value = IsNull(model.ExamAge);
-            parameterArray[10].Value = IsNull(model.ExamSign);
-            parameterArray[11].Value = IsNull(model.Status);
-            parameterArray[12].Value = IsNull(model.PaidStatus);
-            parameterArray[13].Value = IsNull(model.CreatedBy);
-            parameterArray[14].Value = IsNull(model.CreatedOn);
-            parameterArray[15].Value = IsNull(model.ModifiedBy);
-            parameterArray[0x10].Value = IsNull(model.ModifiedOn);
-            parameterArray[0x11].Value = IsNull(model.IsDeleted);
-            object single = this.Executor.GetSingle(sb.ToString(), parameterArray);
-            if (single == null)
+            parameters[0].Value = IsNull(model.ExamTypeID);
+            parameters[1].Value = IsNull(model.ChemicalExamID);
+            parameters[2].Value = IsNull(model.ChemicalExamName);
+            parameters[3].Value = IsNull(model.ExamName);
+            parameters[4].Value = IsNull(model.ExamValue);
+            parameters[5].Value = IsNull(model.ExamUpLimit);
+            parameters[6].Value = IsNull(model.ExamDownlimit);
+            parameters[7].Value = IsNull(model.CheTestWord);
+            parameters[8].Value = IsNull(model.ExamPiece);
+            parameters[9].Value = IsNull(model.ExamAge);
+            parameters[10].Value = IsNull(model.ExamSign);
+            parameters[11].Value = IsNull(model.Status);
+            parameters[12].Value = IsNull(model.PaidStatus);
+            parameters[13].Value = IsNull(model.CreatedBy);
+            parameters[14].Value = IsNull(model.CreatedOn);
+            parameters[15].Value = IsNull(model.ModifiedBy);
+            parameters[16].Value = IsNull(model.ModifiedOn);
+            parameters[17].Value = IsNull(model.IsDeleted);
+            object obj = this.Executor.GetSingle(sb.ToString(), parameters);
+            if (obj == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(single);
+            return Convert.ToInt32(obj);
         }
 
         public bool Delete(int ID)
@@ -60,9 +60,9 @@ namespace QUADARIO.PHM.DAL.SQL
             StringBuilder sb = new StringBuilder();
             sb.Append("DELETE FROM B_Medic_ChemicalExamDetail ");
             sb.Append(" WHERE ID=@ID");
-            SqlParameter[] parameterArray = new SqlParameter[] { new SqlParameter("@ID", SqlDbType.Int, 4) };
-            parameterArray[0].Value = ID;
-            if (this.Executor.ExecuteSql(sb.ToString(), parameterArray) > 0)
+            SqlParameter[] parameters = new SqlParameter[] { new SqlParameter("@ID", SqlDbType.Int, 4) };
+            parameters[0].Value = ID;
+            if (this.Executor.ExecuteSql(sb.ToString(), parameters) > 0)
             {
                 return true;
             }
@@ -83,87 +83,87 @@ namespace QUADARIO.PHM.DAL.SQL
 
         public Model.Medic_ChemicalExamDetail DataRowToModel(DataRow row)
         {
-            Model.Medic_ChemicalExamDetail medic_ChemicalExamDetail = new Model.Medic_ChemicalExamDetail();
+            Model.Medic_ChemicalExamDetail model = new Model.Medic_ChemicalExamDetail();
             if (row != null)
             {
                 if (((row["ID"] != null) && (row["ID"] != DBNull.Value)) && (row["ID"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ID = int.Parse(row["ID"].ToString());
+                    model.ID = int.Parse(row["ID"].ToString());
                 }
                 if (((row["ExamTypeID"] != null) && (row["ExamTypeID"] != DBNull.Value)) && (row["ExamTypeID"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamTypeID = new int?(int.Parse(row["ExamTypeID"].ToString()));
+                    model.ExamTypeID = int.Parse(row["ExamTypeID"].ToString());
                 }
                 if (((row["ChemicalExamID"] != null) && (row["ChemicalExamID"] != DBNull.Value)) && (row["ChemicalExamID"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ChemicalExamID = new int?(int.Parse(row["ChemicalExamID"].ToString()));
+                    model.ChemicalExamID = int.Parse(row["ChemicalExamID"].ToString());
                 }
                 if (((row["ChemicalExamName"] != null) && (row["ChemicalExamName"] != DBNull.Value)) && (row["ChemicalExamName"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ChemicalExamName = row["ChemicalExamName"].ToString();
+                    model.ChemicalExamName = row["ChemicalExamName"].ToString();
                 }
                 if (((row["ExamName"] != null) && (row["ExamName"] != DBNull.Value)) && (row["ExamName"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamName = row["ExamName"].ToString();
+                    model.ExamName = row["ExamName"].ToString();
                 }
                 if (((row["ExamValue"] != null) && (row["ExamValue"] != DBNull.Value)) && (row["ExamValue"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamValue = new decimal?(decimal.Parse(row["ExamValue"].ToString()));
+                    model.ExamValue = decimal.Parse(row["ExamValue"].ToString());
                 }
                 if (((row["ExamUpLimit"] != null) && (row["ExamUpLimit"] != DBNull.Value)) && (row["ExamUpLimit"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamUpLimit = new decimal?(decimal.Parse(row["ExamUpLimit"].ToString()));
+                    model.ExamUpLimit = decimal.Parse(row["ExamUpLimit"].ToString());
                 }
                 if (((row["ExamDownlimit"] != null) && (row["ExamDownlimit"] != DBNull.Value)) && (row["ExamDownlimit"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamDownlimit = new decimal?(decimal.Parse(row["ExamDownlimit"].ToString()));
+                    model.ExamDownlimit = decimal.Parse(row["ExamDownlimit"].ToString());
                 }
                 if (((row["CheTestWord"] != null) && (row["CheTestWord"] != DBNull.Value)) && (row["CheTestWord"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.CheTestWord = row["CheTestWord"].ToString();
+                    model.CheTestWord = row["CheTestWord"].ToString();
                 }
                 if (((row["ExamPiece"] != null) && (row["ExamPiece"] != DBNull.Value)) && (row["ExamPiece"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamPiece = row["ExamPiece"].ToString();
+                    model.ExamPiece = row["ExamPiece"].ToString();
                 }
                 if (((row["ExamAge"] != null) && (row["ExamAge"] != DBNull.Value)) && (row["ExamAge"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamAge = row["ExamAge"].ToString();
+                    model.ExamAge = row["ExamAge"].ToString();
                 }
                 if (((row["ExamSign"] != null) && (row["ExamSign"] != DBNull.Value)) && (row["ExamSign"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ExamSign = new int?(int.Parse(row["ExamSign"].ToString()));
+                    model.ExamSign = int.Parse(row["ExamSign"].ToString());
                 }
                 if (((row["Status"] != null) && (row["Status"] != DBNull.Value)) && (row["Status"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.Status = row["Status"].ToString();
+                    model.Status = row["Status"].ToString();
                 }
                 if (((row["PaidStatus"] != null) && (row["PaidStatus"] != DBNull.Value)) && (row["PaidStatus"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.PaidStatus = row["PaidStatus"].ToString();
+                    model.PaidStatus = row["PaidStatus"].ToString();
                 }
                 if (((row["CreatedBy"] != null) && (row["CreatedBy"] != DBNull.Value)) && (row["CreatedBy"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.CreatedBy = row["CreatedBy"].ToString();
+                    model.CreatedBy = row["CreatedBy"].ToString();
                 }
                 if (((row["CreatedOn"] != null) && (row["CreatedOn"] != DBNull.Value)) && (row["CreatedOn"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.CreatedOn = new DateTime?(DateTime.Parse(row["CreatedOn"].ToString()));
+                    model.CreatedOn = DateTime.Parse(row["CreatedOn"].ToString());
                 }
                 if (((row["ModifiedBy"] != null) && (row["ModifiedBy"] != DBNull.Value)) && (row["ModifiedBy"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ModifiedBy = row["ModifiedBy"].ToString();
+                    model.ModifiedBy = row["ModifiedBy"].ToString();
                 }
                 if (((row["ModifiedOn"] != null) && (row["ModifiedOn"] != DBNull.Value)) && (row["ModifiedOn"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.ModifiedOn = new DateTime?(DateTime.Parse(row["ModifiedOn"].ToString()));
+                    model.ModifiedOn = DateTime.Parse(row["ModifiedOn"].ToString());
                 }
                 if (((row["IsDeleted"] != null) && (row["IsDeleted"] != DBNull.Value)) && (row["IsDeleted"].ToString() != ""))
                 {
-                    medic_ChemicalExamDetail.IsDeleted = int.Parse(row["IsDeleted"].ToString());
+                    model.IsDeleted = int.Parse(row["IsDeleted"].ToString());
                 }
             }
-            return medic_ChemicalExamDetail;
+            return model;
         }
 
         public void DeletedByChemicalExamID(string chemicalExamIDs)
@@ -261,10 +261,10 @@ namespace QUADARIO.PHM.DAL.SQL
             sb.Append(" where ID=@ID");
             SqlParameter[] parameters = new SqlParameter[] { new SqlParameter("@ID", SqlDbType.Int, 4) };
             parameters[0].Value = ID;
-            DataSet set = this.Executor.Query(sb.ToString(), parameters);
-            if (set.Tables[0].Rows.Count > 0)
+            DataSet ds = this.Executor.Query(sb.ToString(), parameters);
+            if (ds.Tables[0].Rows.Count > 0)
             {
-                return this.DataRowToModel(set.Tables[0].Rows[0]);
+                return this.DataRowToModel(ds.Tables[0].Rows[0]);
             }
             return null;
         }
@@ -277,12 +277,12 @@ namespace QUADARIO.PHM.DAL.SQL
             {
                 sb.Append(" WHERE " + strWhere);
             }
-            object single = this.Executor.GetSingle(sb.ToString(), new SqlParameter[0]);
-            if (single == null)
+            object obj = this.Executor.GetSingle(sb.ToString(), new SqlParameter[0]);
+            if (obj == null)
             {
                 return 0;
             }
-            return Convert.ToInt32(single);
+            return Convert.ToInt32(obj);
         }
 
         public bool Update(Model.Medic_ChemicalExamDetail model)
@@ -308,30 +308,30 @@ namespace QUADARIO.PHM.DAL.SQL
             sb.Append(" ModifiedOn = @ModifiedOn,");
             sb.Append(" IsDeleted = @IsDeleted");
             sb.Append(" WHERE 1=1 AND ID=@ID ");
-            SqlParameter[] parameterArray = new SqlParameter[] { 
+            SqlParameter[] parameters = new SqlParameter[] { 
                 new SqlParameter("@ID", SqlDbType.Int), new SqlParameter("@ExamTypeID", SqlDbType.Int), new SqlParameter("@ChemicalExamID", SqlDbType.Int), new SqlParameter("@ChemicalExamName", SqlDbType.VarChar), new SqlParameter("@ExamName", SqlDbType.VarChar), new SqlParameter("@ExamValue", SqlDbType.Decimal), new SqlParameter("@ExamUpLimit", SqlDbType.Decimal), new SqlParameter("@ExamDownlimit", SqlDbType.Decimal), new SqlParameter("@CheTestWord", SqlDbType.VarChar), new SqlParameter("@ExamPiece", SqlDbType.VarChar), 
                 new SqlParameter("@ExamAge", SqlDbType.VarChar), new SqlParameter("@ExamSign", SqlDbType.Int), new SqlParameter("@Status", SqlDbType.VarChar), new SqlParameter("@PaidStatus", SqlDbType.VarChar), new SqlParameter("@CreatedBy", SqlDbType.VarChar), new SqlParameter("@CreatedOn", SqlDbType.DateTime), new SqlParameter("@ModifiedBy", SqlDbType.VarChar), new SqlParameter("@ModifiedOn", SqlDbType.DateTime), new SqlParameter("@IsDeleted", SqlDbType.Int)
              };
-            parameterArray[0].Value = IsNull(model.ID);
-            parameterArray[1].Value = IsNull(model.ExamTypeID);
-            parameterArray[2].Value = IsNull(model.ChemicalExamID);
-            parameterArray[3].Value = IsNull(model.ChemicalExamName);
-            parameterArray[4].Value = IsNull(model.ExamName);
-            parameterArray[5].Value = IsNull(model.ExamValue);
-            parameterArray[6].Value = IsNull(model.ExamUpLimit);
-            parameterArray[7].Value = IsNull(model.ExamDownlimit);
-            parameterArray[8].Value = IsNull(model.CheTestWord);
-            parameterArray[9].Value = IsNull(model.ExamPiece);
-            parameterArray[10].Value = IsNull(model.ExamAge);
-            parameterArray[11].Value = IsNull(model.ExamSign);
-            parameterArray[12].Value = IsNull(model.Status);
-            parameterArray[13].Value = IsNull(model.PaidStatus);
-            parameterArray[14].Value = IsNull(model.CreatedBy);
-            parameterArray[15].Value = IsNull(model.CreatedOn);
-            parameterArray[0x10].Value = IsNull(model.ModifiedBy);
-            parameterArray[0x11].Value = IsNull(model.ModifiedOn);
-            parameterArray[0x12].Value = IsNull(model.IsDeleted);
-            if (this.Executor.ExecuteSql(sb.ToString(), parameterArray) > 0)
+            parameters[0].Value = IsNull(model.ID);
+            parameters[1].Value = IsNull(model.ExamTypeID);
+            parameters[2].Value = IsNull(model.ChemicalExamID);
+            parameters[3].Value = IsNull(model.ChemicalExamName);
+            parameters[4].Value = IsNull(model.ExamName);
+            parameters[5].Value = IsNull(model.ExamValue);
+            parameters[6].Value = IsNull(model.ExamUpLimit);
+            parameters[7].Value = IsNull(model.ExamDownlimit);
+            parameters[8].Value = IsNull(model.CheTestWord);
+            parameters[9].Value = IsNull(model.ExamPiece);
+            parameters[10].Value = IsNull(model.ExamAge);
+            parameters[11].Value = IsNull(model.ExamSign);
+            parameters[12].Value = IsNull(model.Status);
+            parameters[13].Value = IsNull(model.PaidStatus);
+            parameters[14].Value = IsNull(model.CreatedBy);
+            parameters[15].Value = IsNull(model.CreatedOn);
+            parameters[16].Value = IsNull(model.ModifiedBy);
+            parameters[17].Value = IsNull(model.ModifiedOn);
+            parameters[18].Value = IsNull(model.IsDeleted);
+            if (this.Executor.ExecuteSql(sb.ToString(), parameters) > 0)
             {
                 return true;
             }

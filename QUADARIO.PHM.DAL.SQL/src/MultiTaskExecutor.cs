@@ -8,7 +8,7 @@ using QUADARIO.PHM.Client.IDAL;
 namespace QUADARIO.PHM.DAL.SQL
 {
     /// <summary>
-    /// 多线程执行器
+    /// 多任务执行器
     /// </summary>
     public class MultiTaskExecutor : IExecutor
     {
@@ -52,20 +52,20 @@ namespace QUADARIO.PHM.DAL.SQL
        public DataSet Query(string SQLString, params DbParameter[] cmdParms)
         {
                 DataSet ds = new DataSet();
-                SqlDataAdapter command = new SqlDataAdapter(SQLString, Request.GetConnect() as SqlConnection);
+                SqlDataAdapter adapter = new SqlDataAdapter(SQLString, Request.GetConnect() as SqlConnection);
                 if (Request.NeedTrans == true)
                 {
-                    command.SelectCommand.Transaction = Request.GetTransaction() as SqlTransaction;
+                    adapter.SelectCommand.Transaction = Request.GetTransaction() as SqlTransaction;
                 }
                 if (cmdParms != null)
                 {
                     foreach (SqlParameter parameter in cmdParms)
                     {
-                        command.SelectCommand.Parameters.Add(parameter);
+                        adapter.SelectCommand.Parameters.Add(parameter);
                     }
                 }
                 
-                    command.Fill(ds, "ds"); 
+                    adapter.Fill(ds, "ds"); 
                 return ds;
 
         }

@@ -7,7 +7,7 @@ using QUADARIO.PHM.Client.IDAL;
 namespace QUADARIO.PHM.DAL.SQL
 {
     /// <summary>
-    /// 单线程执行器
+    /// 单任务执行器
     /// </summary>
     public class SingleTaskExecutor : IExecutor
     {
@@ -177,9 +177,9 @@ namespace QUADARIO.PHM.DAL.SQL
                 DataSet ds = new DataSet();
                 SqlCommand cmd = new SqlCommand();
                 PrepareCommand(cmd, Request.GetConnect() as SqlConnection, null, SQLString, cmdParms);
-                    SqlDataAdapter command = new SqlDataAdapter();
-                    command.SelectCommand = cmd;
-                    command.Fill(ds, "ds"); 
+                    SqlDataAdapter adapter = new SqlDataAdapter();
+                    adapter.SelectCommand = cmd;
+                    adapter.Fill(ds, "ds"); 
                 Request.End();
                 return ds;
             }

@@ -27,7 +27,7 @@ namespace QUADARIO.PHM.DAL.SQLite
                 "@SheetNo,@ResourceSheetNo,@LibCenterRequestID,@HospitalNo,@HospitalName,@DoctorNo,@DoctorName,@SamplingDate,@GuestName,@GuestPhone,@PetMode,@PetName,@PetPZ,@PetAge,@PetSex,@PetJY,@SamplingPart,@SampleItem,@CheckItem,@MedicinalHistory,@Status,@SendToLibraryAddress,@PetID,@SampleStr,@SampleValue,@NormalCheckStr,@NormalCheckValue,@AdvCheckStr,@AdvCheckValue,@MedicTreatmentCode,@LastSheetNo,@CreatedOn,@CreatedBy,@ModifiedOn,@ModifiedBy,@QueryStatus,@GuestID,@SentToLibrary,@GestCode,@IsDeleted");
             strSql.Append(") ");
             strSql.Append(";select LAST_INSERT_ROWID()");
-            var arTasks = new[]
+            var parameters = new[]
             {
                 new SQLiteParameter("@SheetNo", DbType.String), new SQLiteParameter("@ResourceSheetNo", DbType.String),
                 new SQLiteParameter("@LibCenterRequestID", DbType.String), new SQLiteParameter("@HospitalNo", DbType.String), new SQLiteParameter("@HospitalName", DbType.String),
@@ -44,47 +44,47 @@ namespace QUADARIO.PHM.DAL.SQLite
                 new SQLiteParameter("@QueryStatus", DbType.String), new SQLiteParameter("@GuestID", DbType.Int32), new SQLiteParameter("@SentToLibrary", DbType.String),
                 new SQLiteParameter("@GestCode", DbType.String), new SQLiteParameter("@IsDeleted", DbType.Int32)
             };
-            arTasks[0].Value = IsNull(model.SheetNo);
-            arTasks[1].Value = IsNull(model.ResourceSheetNo);
-            arTasks[2].Value = IsNull(model.LibCenterRequestID);
-            arTasks[3].Value = IsNull(model.HospitalNo);
-            arTasks[4].Value = IsNull(model.HospitalName);
-            arTasks[5].Value = IsNull(model.DoctorNo);
-            arTasks[6].Value = IsNull(model.DoctorName);
-            arTasks[7].Value = IsNull(model.SamplingDate);
-            arTasks[8].Value = IsNull(model.GuestName);
-            arTasks[9].Value = IsNull(model.GuestPhone);
-            arTasks[10].Value = IsNull(model.PetMode);
-            arTasks[11].Value = IsNull(model.PetName);
-            arTasks[12].Value = IsNull(model.PetPZ);
-            arTasks[13].Value = IsNull(model.PetAge);
-            arTasks[14].Value = IsNull(model.PetSex);
-            arTasks[15].Value = IsNull(model.PetJY);
-            arTasks[16].Value = IsNull(model.SamplingPart);
-            arTasks[17].Value = IsNull(model.SampleItem);
-            arTasks[18].Value = IsNull(model.CheckItem);
-            arTasks[19].Value = IsNull(model.MedicinalHistory);
-            arTasks[20].Value = IsNull(model.Status);
-            arTasks[21].Value = IsNull(model.SendToLibraryAddress);
-            arTasks[22].Value = IsNull(model.PetID);
-            arTasks[23].Value = IsNull(model.SampleStr);
-            arTasks[24].Value = IsNull(model.SampleValue);
-            arTasks[25].Value = IsNull(model.NormalCheckStr);
-            arTasks[26].Value = IsNull(model.NormalCheckValue);
-            arTasks[27].Value = IsNull(model.AdvCheckStr);
-            arTasks[28].Value = IsNull(model.AdvCheckValue);
-            arTasks[29].Value = IsNull(model.MedicTreatmentCode);
-            arTasks[30].Value = IsNull(model.LastSheetNo);
-            arTasks[31].Value = IsNull(model.CreatedOn);
-            arTasks[32].Value = IsNull(model.CreatedBy);
-            arTasks[33].Value = IsNull(model.ModifiedOn);
-            arTasks[34].Value = IsNull(model.ModifiedBy);
-            arTasks[35].Value = IsNull(model.QueryStatus);
-            arTasks[36].Value = IsNull(model.GuestID);
-            arTasks[37].Value = IsNull(model.SentToLibrary);
-            arTasks[38].Value = IsNull(model.GestCode);
-            arTasks[39].Value = IsNull(model.IsDeleted);
-            var obj = Executor.GetSingle(strSql.ToString(), arTasks);
+            parameters[0].Value = IsNull(model.SheetNo);
+            parameters[1].Value = IsNull(model.ResourceSheetNo);
+            parameters[2].Value = IsNull(model.LibCenterRequestID);
+            parameters[3].Value = IsNull(model.HospitalNo);
+            parameters[4].Value = IsNull(model.HospitalName);
+            parameters[5].Value = IsNull(model.DoctorNo);
+            parameters[6].Value = IsNull(model.DoctorName);
+            parameters[7].Value = IsNull(model.SamplingDate);
+            parameters[8].Value = IsNull(model.GuestName);
+            parameters[9].Value = IsNull(model.GuestPhone);
+            parameters[10].Value = IsNull(model.PetMode);
+            parameters[11].Value = IsNull(model.PetName);
+            parameters[12].Value = IsNull(model.PetPZ);
+            parameters[13].Value = IsNull(model.PetAge);
+            parameters[14].Value = IsNull(model.PetSex);
+            parameters[15].Value = IsNull(model.PetJY);
+            parameters[16].Value = IsNull(model.SamplingPart);
+            parameters[17].Value = IsNull(model.SampleItem);
+            parameters[18].Value = IsNull(model.CheckItem);
+            parameters[19].Value = IsNull(model.MedicinalHistory);
+            parameters[20].Value = IsNull(model.Status);
+            parameters[21].Value = IsNull(model.SendToLibraryAddress);
+            parameters[22].Value = IsNull(model.PetID);
+            parameters[23].Value = IsNull(model.SampleStr);
+            parameters[24].Value = IsNull(model.SampleValue);
+            parameters[25].Value = IsNull(model.NormalCheckStr);
+            parameters[26].Value = IsNull(model.NormalCheckValue);
+            parameters[27].Value = IsNull(model.AdvCheckStr);
+            parameters[28].Value = IsNull(model.AdvCheckValue);
+            parameters[29].Value = IsNull(model.MedicTreatmentCode);
+            parameters[30].Value = IsNull(model.LastSheetNo);
+            parameters[31].Value = IsNull(model.CreatedOn);
+            parameters[32].Value = IsNull(model.CreatedBy);
+            parameters[33].Value = IsNull(model.ModifiedOn);
+            parameters[34].Value = IsNull(model.ModifiedBy);
+            parameters[35].Value = IsNull(model.QueryStatus);
+            parameters[36].Value = IsNull(model.GuestID);
+            parameters[37].Value = IsNull(model.SentToLibrary);
+            parameters[38].Value = IsNull(model.GestCode);
+            parameters[39].Value = IsNull(model.IsDeleted);
+            var obj = Executor.GetSingle(strSql.ToString(), parameters);
             return obj == null ? 0 : Convert.ToInt32(obj);
         }
 
@@ -133,7 +133,7 @@ namespace QUADARIO.PHM.DAL.SQLite
             strSql.Append(" GestCode = @GestCode,");
             strSql.Append(" IsDeleted = @IsDeleted");
             strSql.Append(" WHERE 1=1 AND ID=@ID COLLATE NOCASE");
-            var arTasks = new[]
+            var parameters = new[]
             {
                 new SQLiteParameter("@ID", DbType.Int32), new SQLiteParameter("@SheetNo", DbType.String),
                 new SQLiteParameter("@ResourceSheetNo", DbType.String), new SQLiteParameter("@LibCenterRequestID", DbType.String), new SQLiteParameter("@HospitalNo", DbType.String),
@@ -150,49 +150,49 @@ namespace QUADARIO.PHM.DAL.SQLite
                 new SQLiteParameter("@ModifiedBy", DbType.String), new SQLiteParameter("@QueryStatus", DbType.String), new SQLiteParameter("@GuestID", DbType.Int32),
                 new SQLiteParameter("@SentToLibrary", DbType.String), new SQLiteParameter("@GestCode", DbType.String), new SQLiteParameter("@IsDeleted", DbType.Int32)
             };
-            arTasks[0].Value = IsNull(model.ID);
-            arTasks[1].Value = IsNull(model.SheetNo);
-            arTasks[2].Value = IsNull(model.ResourceSheetNo);
-            arTasks[3].Value = IsNull(model.LibCenterRequestID);
-            arTasks[4].Value = IsNull(model.HospitalNo);
-            arTasks[5].Value = IsNull(model.HospitalName);
-            arTasks[6].Value = IsNull(model.DoctorNo);
-            arTasks[7].Value = IsNull(model.DoctorName);
-            arTasks[8].Value = IsNull(model.SamplingDate);
-            arTasks[9].Value = IsNull(model.GuestName);
-            arTasks[10].Value = IsNull(model.GuestPhone);
-            arTasks[11].Value = IsNull(model.PetMode);
-            arTasks[12].Value = IsNull(model.PetName);
-            arTasks[13].Value = IsNull(model.PetPZ);
-            arTasks[14].Value = IsNull(model.PetAge);
-            arTasks[15].Value = IsNull(model.PetSex);
-            arTasks[16].Value = IsNull(model.PetJY);
-            arTasks[17].Value = IsNull(model.SamplingPart);
-            arTasks[18].Value = IsNull(model.SampleItem);
-            arTasks[19].Value = IsNull(model.CheckItem);
-            arTasks[20].Value = IsNull(model.MedicinalHistory);
-            arTasks[21].Value = IsNull(model.Status);
-            arTasks[22].Value = IsNull(model.SendToLibraryAddress);
-            arTasks[23].Value = IsNull(model.PetID);
-            arTasks[24].Value = IsNull(model.SampleStr);
-            arTasks[25].Value = IsNull(model.SampleValue);
-            arTasks[26].Value = IsNull(model.NormalCheckStr);
-            arTasks[27].Value = IsNull(model.NormalCheckValue);
-            arTasks[28].Value = IsNull(model.AdvCheckStr);
-            arTasks[29].Value = IsNull(model.AdvCheckValue);
-            arTasks[30].Value = IsNull(model.MedicTreatmentCode);
-            arTasks[31].Value = IsNull(model.LastSheetNo);
-            arTasks[32].Value = IsNull(model.CreatedOn);
-            arTasks[33].Value = IsNull(model.CreatedBy);
-            arTasks[34].Value = IsNull(model.ModifiedOn);
-            arTasks[35].Value = IsNull(model.ModifiedBy);
-            arTasks[36].Value = IsNull(model.QueryStatus);
-            arTasks[37].Value = IsNull(model.GuestID);
-            arTasks[38].Value = IsNull(model.SentToLibrary);
-            arTasks[39].Value = IsNull(model.GestCode);
-            arTasks[40].Value = IsNull(model.IsDeleted);
-            var num = Executor.ExecuteSql(strSql.ToString(), arTasks);
-            return num > 0;
+            parameters[0].Value = IsNull(model.ID);
+            parameters[1].Value = IsNull(model.SheetNo);
+            parameters[2].Value = IsNull(model.ResourceSheetNo);
+            parameters[3].Value = IsNull(model.LibCenterRequestID);
+            parameters[4].Value = IsNull(model.HospitalNo);
+            parameters[5].Value = IsNull(model.HospitalName);
+            parameters[6].Value = IsNull(model.DoctorNo);
+            parameters[7].Value = IsNull(model.DoctorName);
+            parameters[8].Value = IsNull(model.SamplingDate);
+            parameters[9].Value = IsNull(model.GuestName);
+            parameters[10].Value = IsNull(model.GuestPhone);
+            parameters[11].Value = IsNull(model.PetMode);
+            parameters[12].Value = IsNull(model.PetName);
+            parameters[13].Value = IsNull(model.PetPZ);
+            parameters[14].Value = IsNull(model.PetAge);
+            parameters[15].Value = IsNull(model.PetSex);
+            parameters[16].Value = IsNull(model.PetJY);
+            parameters[17].Value = IsNull(model.SamplingPart);
+            parameters[18].Value = IsNull(model.SampleItem);
+            parameters[19].Value = IsNull(model.CheckItem);
+            parameters[20].Value = IsNull(model.MedicinalHistory);
+            parameters[21].Value = IsNull(model.Status);
+            parameters[22].Value = IsNull(model.SendToLibraryAddress);
+            parameters[23].Value = IsNull(model.PetID);
+            parameters[24].Value = IsNull(model.SampleStr);
+            parameters[25].Value = IsNull(model.SampleValue);
+            parameters[26].Value = IsNull(model.NormalCheckStr);
+            parameters[27].Value = IsNull(model.NormalCheckValue);
+            parameters[28].Value = IsNull(model.AdvCheckStr);
+            parameters[29].Value = IsNull(model.AdvCheckValue);
+            parameters[30].Value = IsNull(model.MedicTreatmentCode);
+            parameters[31].Value = IsNull(model.LastSheetNo);
+            parameters[32].Value = IsNull(model.CreatedOn);
+            parameters[33].Value = IsNull(model.CreatedBy);
+            parameters[34].Value = IsNull(model.ModifiedOn);
+            parameters[35].Value = IsNull(model.ModifiedBy);
+            parameters[36].Value = IsNull(model.QueryStatus);
+            parameters[37].Value = IsNull(model.GuestID);
+            parameters[38].Value = IsNull(model.SentToLibrary);
+            parameters[39].Value = IsNull(model.GestCode);
+            parameters[40].Value = IsNull(model.IsDeleted);
+            var rows = Executor.ExecuteSql(strSql.ToString(), parameters);
+            return rows > 0;
         }
 
         public bool Delete(int ID)
@@ -200,31 +200,31 @@ namespace QUADARIO.PHM.DAL.SQLite
             var strSql = new StringBuilder();
             strSql.Append("DELETE FROM Evt_CheckProcessSheet ");
             strSql.Append(" WHERE ID=@ID");
-            var arTasks = new[]
+            var parameters = new[]
             {
                 new SQLiteParameter("@ID", DbType.Int32, 4)
             };
-            arTasks[0].Value = ID;
-            var num = Executor.ExecuteSql(strSql.ToString(), arTasks);
-            return num > 0;
+            parameters[0].Value = ID;
+            var rows = Executor.ExecuteSql(strSql.ToString(), parameters);
+            return rows > 0;
         }
 
         public bool DeleteList(string IDlist)
         {
             var ids = (IDlist ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             var names = new string[ids.Length];
-            var arTasks = new SQLiteParameter[ids.Length];
+            var parameters = new SQLiteParameter[ids.Length];
             for (var i = 0; i < ids.Length; i++)
             {
                 names[i] = "@ID" + i;
-                arTasks[i] = new SQLiteParameter(names[i], ids[i].Trim().Trim('\''));
+                parameters[i] = new SQLiteParameter(names[i], ids[i].Trim().Trim('\''));
             }
 
             var strSql = new StringBuilder();
             strSql.Append("DELETE FROM Evt_CheckProcessSheet ");
             strSql.Append(" WHERE ID in (" + string.Join(",", names) + ")  ");
-            var num = Executor.ExecuteSql(strSql.ToString(), arTasks);
-            return num > 0;
+            var rows = Executor.ExecuteSql(strSql.ToString(), parameters);
+            return rows > 0;
         }
 
         public QUADARIO.PHM.Model.CheckProcessSheet GetModel(int ID)
@@ -234,13 +234,13 @@ namespace QUADARIO.PHM.DAL.SQLite
                 "select ID,SheetNo,ResourceSheetNo,LibCenterRequestID,HospitalNo,HospitalName,DoctorNo,DoctorName,SamplingDate,GuestName,GuestPhone,PetMode,PetName,PetPZ,PetAge,PetSex,PetJY,SamplingPart,SampleItem,CheckItem,MedicinalHistory,Status,SendToLibraryAddress,PetID,SampleStr,SampleValue,NormalCheckStr,NormalCheckValue,AdvCheckStr,AdvCheckValue,MedicTreatmentCode,LastSheetNo,CreatedOn,CreatedBy,ModifiedOn,ModifiedBy,QueryStatus,GuestID,SentToLibrary,GestCode,IsDeleted");
             strSql.Append(" from Evt_CheckProcessSheet ");
             strSql.Append(" where ID=@ID");
-            var arTasks = new[]
+            var parameters = new[]
             {
                 new SQLiteParameter("@ID", DbType.Int32, 4)
             };
-            arTasks[0].Value = ID;
-            var set = Executor.Query(strSql.ToString(), arTasks);
-            return set.Tables[0].Rows.Count > 0 ? DataRowToModel(set.Tables[0].Rows[0]) : null;
+            parameters[0].Value = ID;
+            var ds = Executor.Query(strSql.ToString(), parameters);
+            return ds.Tables[0].Rows.Count > 0 ? DataRowToModel(ds.Tables[0].Rows[0]) : null;
         }
 
         public QUADARIO.PHM.Model.CheckProcessSheet DataRowToModel(DataRow row)
@@ -526,18 +526,18 @@ namespace QUADARIO.PHM.DAL.SQLite
                 strSql.AppendFormat(" WHERE {0}", strWhere);
             }
 
-            var single = Executor.GetSingle(strSql.ToString());
-            return single == null ? 0 : Convert.ToInt32(single);
+            var obj = Executor.GetSingle(strSql.ToString());
+            return obj == null ? 0 : Convert.ToInt32(obj);
         }
 
         public int Delete(string ID)
         {
             var str = "update  Evt_CheckProcessSheet set IsDeleted=1,ModifiedOn=datetime('now','localtime') where ID = @ID";
-            var arTasks = new[]
+            var parameters = new[]
             {
                 new SQLiteParameter("@ID", ID)
             };
-            return Executor.ExecuteSql(str, arTasks);
+            return Executor.ExecuteSql(str, parameters);
         }
     }
 }

@@ -8,7 +8,7 @@ using QUADARIO.PHM.Client.IDAL;
 namespace QUADARIO.PHM.DAL.SQLite
 {
     /// <summary>
-    /// 多线程执行器
+    /// 多任务执行器
     /// </summary>
     public class MultiTaskExecutor : IExecutor
     {
@@ -63,10 +63,10 @@ namespace QUADARIO.PHM.DAL.SQLite
                 DataSet ds = new DataSet();
                 // Fill opens a closed connection itself and closes it again afterwards, and it
                 // leaves an open connection open. The single result table is named "ds".
-                SQLiteDataAdapter command = new SQLiteDataAdapter(SQLString, Request.GetConnect() as SQLiteConnection);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(SQLString, Request.GetConnect() as SQLiteConnection);
                 if (Request.NeedTrans == true)
                 {
-                    command.SelectCommand.Transaction = Request.GetTransaction() as SQLiteTransaction;
+                    adapter.SelectCommand.Transaction = Request.GetTransaction() as SQLiteTransaction;
                 }
                 if (cmdParms != null)
                 {
@@ -74,11 +74,11 @@ namespace QUADARIO.PHM.DAL.SQLite
                     // throws InvalidCastException.
                     foreach (SQLiteParameter parameter in cmdParms)
                     {
-                        command.SelectCommand.Parameters.Add(parameter);
+                        adapter.SelectCommand.Parameters.Add(parameter);
                     }
                 }
                 
-                    command.Fill(ds, "ds"); 
+                    adapter.Fill(ds, "ds"); 
                 return ds;
 
         }

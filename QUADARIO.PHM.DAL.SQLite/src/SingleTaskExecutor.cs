@@ -7,7 +7,7 @@ using QUADARIO.PHM.Client.IDAL;
 namespace QUADARIO.PHM.DAL.SQLite
 {
     /// <summary>
-    /// 单线程执行器
+    /// 单任务执行器
     /// </summary>
     public class SingleTaskExecutor : IExecutor
     {
@@ -197,11 +197,11 @@ namespace QUADARIO.PHM.DAL.SQLite
                 DataSet ds = new DataSet();
                 SQLiteCommand cmd = new SQLiteCommand();
                 PrepareCommand(cmd, Request.GetConnect() as SQLiteConnection, null, SQLString, cmdParms);
-                    SQLiteDataAdapter command = new SQLiteDataAdapter();
-                    command.SelectCommand = cmd;
+                    SQLiteDataAdapter adapter = new SQLiteDataAdapter();
+                    adapter.SelectCommand = cmd;
                     // Fill leaves the connection that PrepareCommand opened still open. The result
                     // table is named "ds".
-                    command.Fill(ds, "ds"); 
+                    adapter.Fill(ds, "ds"); 
                 Request.End();
                 return ds;
             }
