@@ -36,14 +36,14 @@ namespace QUADARIO.PHM.Help
             var buffer = Encoding.Default.GetBytes(encryptString);
             provider.Key = Encoding.ASCII.GetBytes(InnerKey);
             provider.IV = Encoding.ASCII.GetBytes(InnerKey);
-            var stream = new MemoryStream();
-            var stream2 = new CryptoStream(stream, provider.CreateEncryptor(), CryptoStreamMode.Write);
-            stream2.Write(buffer, 0, buffer.Length);
-            stream2.FlushFinalBlock();
+            var memoryStream = new MemoryStream();
+            var cryptoStream = new CryptoStream(memoryStream, provider.CreateEncryptor(), CryptoStreamMode.Write);
+            cryptoStream.Write(buffer, 0, buffer.Length);
+            cryptoStream.FlushFinalBlock();
             var builder = new StringBuilder();
-            foreach (byte num in stream.ToArray())
+            foreach (byte b in memoryStream.ToArray())
             {
-                builder.AppendFormat("{0:x2}", num);
+                builder.AppendFormat("{0:x2}", b);
             }
             return builder.ToString().Replace("+", "%2B");
         }
@@ -452,7 +452,6 @@ namespace QUADARIO.PHM.Help
         public static void DataGridEnterKeyPress(DataGrid dg, KeyEventArgs e, RoutedEventHandler r)
         {
             int intCurrentIndex = 0;
-            DataGridCellInfo dgci = dg.CurrentCell;
             if (dg.CurrentCell.Column != null)
             {
                 intCurrentIndex = dg.CurrentCell.Column.DisplayIndex;
@@ -511,7 +510,6 @@ namespace QUADARIO.PHM.Help
         public static void DataGridEnterKeyPress(DataGrid dg, KeyEventArgs e, RoutedEventHandler r, bool haveRowType)
         {
             int intCurrentIndex = 0;
-            DataGridCellInfo dgci = dg.CurrentCell;
             if (dg.CurrentCell.Column != null)
             {
                 intCurrentIndex = dg.CurrentCell.Column.DisplayIndex;
@@ -795,7 +793,7 @@ namespace QUADARIO.PHM.Help
         /// <returns></returns>
         public static string CompareObjectSame(object sourceObj, object newObj)
         {
-            string jsonString = null;
+            string diffXml = null;
 
             if (sourceObj.GetType() == newObj.GetType())
             {
@@ -803,7 +801,7 @@ namespace QUADARIO.PHM.Help
                 var sourceProperties = sourceObj.GetType().GetProperties().ToList();
                 var newProperties = newObj.GetType().GetProperties().ToList();
                 ModifiedSerialization serializeObj = new ModifiedSerialization();
-                List<Column> sameList = new List<Column>();
+                List<Column> changedColumns = new List<Column>();
                 foreach (var item in newProperties)
                 {
                     var newval = item.GetValue(newObj, null) == null ? "" : item.GetValue(newObj, null).ToString();
@@ -814,20 +812,20 @@ namespace QUADARIO.PHM.Help
                         var sourceval = sourceitem.GetValue(sourceObj, null) == null ? "" : sourceitem.GetValue(sourceObj, null).ToString();
                         if (columnName == sourceColumnName && newval != sourceval)
                         {
-                            sameList.Add(new Column { ColumnName = columnName, newValue = new NewValue { Value = newval }, oldValue = new OldValue { Value = sourceval } });
+                            changedColumns.Add(new Column { ColumnName = columnName, newValue = new NewValue { Value = newval }, oldValue = new OldValue { Value = sourceval } });
                             sourceProperties.Remove(sourceitem);
                             break;
                         }
                     }
                 }
-                if (sameList != null && sameList.Count > 0)
+                if (changedColumns != null && changedColumns.Count > 0)
                 {
-                    serializeObj.ArrayColumnName = sameList.ToArray();
-                    jsonString = SerializationObjXMLStr(serializeObj); //序列化不同的属性成XML
+                    serializeObj.ArrayColumnName = changedColumns.ToArray();
+                    diffXml = SerializationObjXMLStr(serializeObj); //序列化不同的属性成XML
                 }
             }
 
-            return jsonString;
+            return diffXml;
         }
 
         /// <summary>
@@ -874,7 +872,7 @@ namespace QUADARIO.PHM.Help
 
                 TabPanel grandChild = FindVirtualizingTabPanel(child);
                 if (grandChild != null)
-                    return (TabPanel)grandChild;
+                    return grandChild;
             }
             return null;
         }
@@ -921,12 +919,12 @@ namespace QUADARIO.PHM.Help
 
         public static int GetRandom() //随机数
         {
-            Random ro = new Random(Chaos_GetRandomSeed());
+            Random ro = new Random(GetRandomSeed());
             int ri = ro.Next(100000000, 999999999); //1亿选1，虚线改成多少位，比如六位就是(100000，999999);
             return ri;
         }
 
-        private static int Chaos_GetRandomSeed() //随机数
+        private static int GetRandomSeed() //随机数
         {
             byte[] bytes = new byte[9];
             var rng = new RNGCryptoServiceProvider();
