@@ -151,8 +151,8 @@ namespace UI.WPFComponents
         {
             // Lock-free add: if another thread changes the delegate between the read and the swap,
             // the loop retries with the new value.
-            add { InputTextChangedHandler handler2 = this.textChangedHandler; InputTextChangedHandler comparand; do { comparand = handler2; InputTextChangedHandler handler3 = (InputTextChangedHandler)System.Delegate.Combine(comparand, value); handler2 = System.Threading.Interlocked.CompareExchange<InputTextChangedHandler>(ref this.textChangedHandler, handler3, comparand); } while (handler2 != comparand); }
-            remove { InputTextChangedHandler handler2 = this.textChangedHandler; InputTextChangedHandler comparand; do { comparand = handler2; InputTextChangedHandler handler3 = (InputTextChangedHandler)System.Delegate.Remove(comparand, value); handler2 = System.Threading.Interlocked.CompareExchange<InputTextChangedHandler>(ref this.textChangedHandler, handler3, comparand); } while (handler2 != comparand); }
+            add { InputTextChangedHandler current = this.textChangedHandler; InputTextChangedHandler previous; do { previous = current; InputTextChangedHandler combined = (InputTextChangedHandler)System.Delegate.Combine(previous, value); current = System.Threading.Interlocked.CompareExchange<InputTextChangedHandler>(ref this.textChangedHandler, combined, previous); } while (current != previous); }
+            remove { InputTextChangedHandler current = this.textChangedHandler; InputTextChangedHandler previous; do { previous = current; InputTextChangedHandler remaining = (InputTextChangedHandler)System.Delegate.Remove(previous, value); current = System.Threading.Interlocked.CompareExchange<InputTextChangedHandler>(ref this.textChangedHandler, remaining, previous); } while (current != previous); }
         }
 
         protected virtual void OnTextChanged()
@@ -359,7 +359,7 @@ namespace UI.WPFComponents
         /// </summary>
         public object DataContent
         {
-            get { return (object)GetValue(DataContentProperty); }
+            get { return GetValue(DataContentProperty); }
             set
             {
                 this.SetValue(DataContentProperty, value);

@@ -22,13 +22,13 @@ namespace UI.WPFComponents
             FileStream StreamToZip = new FileStream(FileToZip, FileMode.Open, FileAccess.Read);
             // Output is ZipedFile.zip with one entry named ZipedFile.db3, whatever the source file
             // is called.
-            ZipOutputStream ZipFile = new ZipOutputStream(System.IO.File.Create(ZipedFile + ".zip"));
-            ZipEntry ZipEntry = new ZipEntry(ZipedFile + ".db3");
-            ZipFile.PutNextEntry(ZipEntry);
-            ZipFile.SetLevel(CompressionLevel);
+            ZipOutputStream zipStream = new ZipOutputStream(System.IO.File.Create(ZipedFile + ".zip"));
+            ZipEntry entry = new ZipEntry(ZipedFile + ".db3");
+            zipStream.PutNextEntry(entry);
+            zipStream.SetLevel(CompressionLevel);
             byte[] buffer = new byte[BlockSize];
             int sizeRead = StreamToZip.Read(buffer, 0, buffer.Length);
-            ZipFile.Write(buffer, 0, sizeRead);
+            zipStream.Write(buffer, 0, sizeRead);
             try
             {
                 // BlockSize must be positive: with an empty buffer, Read keeps returning 0 and the
@@ -36,7 +36,7 @@ namespace UI.WPFComponents
                 while (sizeRead < StreamToZip.Length)
                 {
                     int sizeRead1 = StreamToZip.Read(buffer, 0, buffer.Length);
-                    ZipFile.Write(buffer, 0, sizeRead1);
+                    zipStream.Write(buffer, 0, sizeRead1);
                     sizeRead += sizeRead1;
                 }
             }
@@ -44,8 +44,8 @@ namespace UI.WPFComponents
             {
                 throw ex;
             }
-            ZipFile.Finish();
-            ZipFile.Close();
+            zipStream.Finish();
+            zipStream.Close();
             StreamToZip.Close();
         }
 

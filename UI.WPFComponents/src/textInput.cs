@@ -200,7 +200,7 @@ namespace UI.WPFComponents
 
         public object DataContent
         {
-            get { return (object)this.GetValue(textInput.DataContentProperty); }
+            get { return this.GetValue(textInput.DataContentProperty); }
             set { this.SetValue(textInput.DataContentProperty, value); }
         }
 
@@ -313,7 +313,7 @@ namespace UI.WPFComponents
                 if (d is textInput)
                 {
                     textInput t = d as textInput;
-                    object obj = (object)e.NewValue;
+                    object obj = e.NewValue;
                     if (t.DataBindString != string.Empty && obj != null)
                     {
                         Type type = obj.GetType();

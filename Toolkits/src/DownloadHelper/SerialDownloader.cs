@@ -82,7 +82,7 @@ namespace Toolkits.DownloadHelper
                 // gives index 5, 0 goes to the front and 4 to the end. A uri already waiting keeps
                 // its place.
                 waitingUri.Insert(
-                    (int)((int)priority / 4d * (waitingUri.Count)),
+                    (int)((int)priority / (double)DownloadPriority.Lowest * (waitingUri.Count)),
                     uri
                     );
             }
@@ -113,8 +113,7 @@ namespace Toolkits.DownloadHelper
                 Error += 1;
                 loadingUri.Remove(uri);
                 waitingUri.Remove(uri);
-                Action retry = null;
-                retry = () =>
+                Action retry = () =>
                 {
                     if (!waitingUri.Contains(uri))
                     {
