@@ -162,9 +162,9 @@ namespace QUADARIO.PHM.BLL
         /// 新增寄养
         /// </summary>
         /// <param name="item"></param>
-        /// <param name="itemCode"></param>
+        /// <param name="itemName"></param>
         /// <param name="content"></param>
-        public int AddFoster(QUADARIO.PHM.Model.Foster_Record item, String itemCode, ServiceContext content)
+        public int AddFoster(QUADARIO.PHM.Model.Foster_Record item, String itemName, ServiceContext content)
         {
             // Order matters: the record is added first because its new ID becomes FosterID on the
             // first-day charge line. The deposit is written last. Any failure cancels all three
@@ -175,7 +175,7 @@ namespace QUADARIO.PHM.BLL
                 request.Start();
                 QUADARIO.PHM.Client.IDAL.IFoster_Record dal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_Record>(request);
                 item.ID = dal.Add(item);
-                AddOneDayInHospitalMoney(item, itemCode, content, request);
+                AddOneDayFosterMoney(item, itemName, content, request);
                 // A null InputMoney compares false with 0, so no deposit row is written for null,
                 // zero or negative amounts.
                 if (item.InputMoney > 0 && item.InputMoney.HasValue)
@@ -197,7 +197,7 @@ namespace QUADARIO.PHM.BLL
         /// </summary>
         /// <param name="item"></param>
         /// <param name="request"></param>
-        private void AddOneDayInHospitalMoney(QUADARIO.PHM.Model.Foster_Record item, String itemCode, ServiceContext content, QUADARIO.PHM.Client.IDAL.IDBRequest request)
+        private void AddOneDayFosterMoney(QUADARIO.PHM.Model.Foster_Record item, String itemName, ServiceContext content, QUADARIO.PHM.Client.IDAL.IDBRequest request)
         {
             // Charges RealPrice for each day CountDays returns between StartTime and the service
             // time, e.g. 3 days at 30 gives ItemNum 3 and TotalCost 90. StartTime must have a
@@ -209,7 +209,7 @@ namespace QUADARIO.PHM.BLL
                 FosterID = item.ID,
                 FosterNo = item.FosterNo,
                 ItemCode = item.ItemCode,
-                ItemName = itemCode,
+                ItemName = itemName,
                 ItemNum = activeDay,
                 SellPrice = item.RealPrice,
                 TotalCost = item.RealPrice * activeDay
@@ -300,8 +300,8 @@ namespace QUADARIO.PHM.BLL
             fosterPaymentDal.Delete(fosterNo);
             QUADARIO.PHM.Client.IDAL.IFoster_Health fosterHealthDal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_Health>(request);
             fosterHealthDal.Delete(fosterNo);
-            QUADARIO.PHM.Client.IDAL.IFoster_RecordDetail fosterRecordDal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_RecordDetail>(request);
-            fosterRecordDal.Delete(fosterNo);
+            QUADARIO.PHM.Client.IDAL.IFoster_RecordDetail fosterRecordDetailDal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_RecordDetail>(request);
+            fosterRecordDetailDal.Delete(fosterNo);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace QUADARIO.PHM.BLL
             // Only refreshes existing shortfall reminders for this record. None are created or
             // removed here, and with none nothing is written.
             QUADARIO.PHM.Client.IDAL.IPrompt promptDal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IPrompt>(request);
-            ICollection<QUADARIO.PHM.Model.Prompt> prompts = promptDal.GetPrompts(relationID.ToString(), "寄养预付不足提醒");
+            ICollection<QUADARIO.PHM.Model.Prompt> prompts = promptDal.GetPrompts(relationID, "寄养预付不足提醒");
             foreach (QUADARIO.PHM.Model.Prompt item in prompts)
             {
                 item.InputMoney = sumPayment;
@@ -464,8 +464,8 @@ namespace QUADARIO.PHM.BLL
             // The record is then saved as passed.
             SettleAccountsStock(request, model, content);
             SettlePrompt(request, model, content);
-            QUADARIO.PHM.Client.IDAL.IFoster_Record patientRecordDal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_Record>(request);
-            patientRecordDal.Update(model);
+            QUADARIO.PHM.Client.IDAL.IFoster_Record fosterRecordDal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_Record>(request);
+            fosterRecordDal.Update(model);
         }
 
         /// <summary>
@@ -494,8 +494,8 @@ namespace QUADARIO.PHM.BLL
             // rows in turn, each up to its stock and the last taking what remains, working in loose
             // units. Lines without a warehouse change no stock but are
             // still marked SM00040.
-            Foster_RecordDetail patientrecordDetailBll = new Foster_RecordDetail();
-            ICollection<QUADARIO.PHM.Model.Foster_RecordDetail> items = patientrecordDetailBll.GetItems(request, model);
+            Foster_RecordDetail fosterRecordDetailBll = new Foster_RecordDetail();
+            ICollection<QUADARIO.PHM.Model.Foster_RecordDetail> items = fosterRecordDetailBll.GetItems(request, model);
             foreach (QUADARIO.PHM.Model.Foster_RecordDetail item in items)
             {
                 ItemCount itemCountBll = new ItemCount();
@@ -535,7 +535,7 @@ namespace QUADARIO.PHM.BLL
                 item.PaidStatus = "SM00040";
                 item.ModifiedBy = content.Identity;
                 item.ModifiedOn = content.ServiceDateTime;
-                patientrecordDetailBll.Update(request, item);
+                fosterRecordDetailBll.Update(request, item);
             }
         }
 

@@ -200,14 +200,14 @@ namespace QUADARIO.PHM.BLL
                 return GetFosterRecordDetails(request, foster_Record.FosterNo);
             }
             QUADARIO.PHM.Client.IDAL.IFoster_RecordDetail dal = DataAccess.CreateDAL<QUADARIO.PHM.Client.IDAL.IFoster_RecordDetail>(request);
-            BusinessParametersManager bll = new BusinessParametersManager();
+            BusinessParametersManager parametersManager = new BusinessParametersManager();
             List<QUADARIO.PHM.Model.ItemType> fosterItemTypes = new ItemType().GetModelList(" BusiTypeID=11  and IsDeleted = '0'");
             ICollection<QUADARIO.PHM.Model.Foster_RecordDetail> foster_RecordDetails = GetFosterRecordDetails(request, foster_Record.FosterNo);
             foreach (var item in foster_RecordDetails)
             {
                 if (fosterItemTypes != null && fosterItemTypes.Exists(x => x.ItemCode == item.ItemCode))
                 {
-                    item.ItemNum = bll.CountDays(bll.ServiceDateTime(), foster_Record.StartTime.Value);
+                    item.ItemNum = parametersManager.CountDays(parametersManager.ServiceDateTime(), foster_Record.StartTime.Value);
                     // A null SellPrice makes TotalCost null through lifted multiplication.
                     item.TotalCost = item.ItemNum * item.SellPrice;
                 }

@@ -124,8 +124,8 @@ namespace QUADARIO.PHM.BLL
         /// <summary>
         /// 住院新增方法
         /// </summary>
-        /// <param name="itemCode">笼舍费用itemCode</param>
-        public int AddHospital(Model.InHospital_Record item, string itemCode,ServiceContext content)
+        /// <param name="itemName">笼舍费用itemName</param>
+        public int AddHospital(Model.InHospital_Record item, string itemName,ServiceContext content)
         {
             // The stay, its first cage fee and any deposit commit together; any failure cancels
             // all three and rethrows.
@@ -137,7 +137,7 @@ namespace QUADARIO.PHM.BLL
                 // The new ID must be set before the cage fee row is built, because that row stores
                 // it as InHospitalID.
                 item.ID = dalInHospital.Add(item);
-                AddOneDayInHospitalMoney(item, itemCode, tran,content);
+                AddOneDayInHospitalMoney(item, itemName, tran,content);
                 // A null deposit fails the comparison, so only a positive amount books a
                 // prepayment row.
                 if (item.InputMoney > 0 && item.InputMoney.HasValue)
@@ -155,7 +155,7 @@ namespace QUADARIO.PHM.BLL
             return item.ID;
         }
 
-        private void AddOneDayInHospitalMoney(Model.InHospital_Record item, string itemCode, IDBRequest request,ServiceContext content)
+        private void AddOneDayInHospitalMoney(Model.InHospital_Record item, string itemName, IDBRequest request,ServiceContext content)
         {
             DateTime currentTime = new BusinessParametersManager().ServiceDateTime();
             // The fee quantity is this day count; with RealPrice 30 and 3 days, TotalCost is 90.
@@ -164,7 +164,7 @@ namespace QUADARIO.PHM.BLL
             noteItem.InHospitalID = item.ID;
             noteItem.InHospitalNo = item.InHospitalNo;
             noteItem.ItemCode = item.ItemCode;
-            noteItem.ItemName = itemCode;
+            noteItem.ItemName = itemName;
             noteItem.ItemNum = days;
             noteItem.SellPrice = item.RealPrice;
             noteItem.TotalCost = noteItem.SellPrice * noteItem.ItemNum;
@@ -468,7 +468,7 @@ namespace QUADARIO.PHM.BLL
         private void UpdatePrompts(IDBRequest request, string relationID, decimal sumTotalCost, decimal sumPayment)
         {
             IPrompt dalPrompts = DataAccess.CreateDAL<IPrompt>(request);
-            ICollection<Model.Prompt> prompts = dalPrompts.GetPrompts(relationID.ToString(), "住院预付不足提醒");
+            ICollection<Model.Prompt> prompts = dalPrompts.GetPrompts(relationID, "住院预付不足提醒");
             foreach (var item in prompts)
             {
                 item.InputMoney = sumPayment;

@@ -45,14 +45,14 @@ namespace QUADARIO.PHM.BLL
                 return GetRecordDetails(request, record.InHospitalNo);
             }
             IInHospital_RecordDetail dal = DataAccess.CreateDAL<IInHospital_RecordDetail>(request);
-            BusinessParametersManager bll = new BusinessParametersManager();
+            BusinessParametersManager parametersManager = new BusinessParametersManager();
             List<QUADARIO.PHM.Model.ItemType> dayItemTypes = new ItemType().GetModelList(" BusiTypeID=6  and IsDeleted = '0'");
             ICollection<QUADARIO.PHM.Model.InHospital_RecordDetail> details = GetRecordDetails(request, record.InHospitalNo);
             foreach (var item in details)
             {
                 if (dayItemTypes.Exists(x => x.ItemCode == item.ItemCode))
                 {
-                    item.ItemNum = bll.CountDays(bll.ServiceDateTime(), record.StartTime.Value);
+                    item.ItemNum = parametersManager.CountDays(parametersManager.ServiceDateTime(), record.StartTime.Value);
                     item.TotalCost = item.ItemNum * item.SellPrice;
                 }
                 dal.Update(item);
