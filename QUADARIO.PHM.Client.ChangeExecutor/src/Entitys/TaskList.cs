@@ -31,8 +31,8 @@ namespace QUADARIO.PHM.Client.ChangeExecutor.Entitys
                        if (_Tasks == null)
                        {
                            _Tasks = new List<IChangeTask>();
-                           _Tasks.Add(new Task_0_0_0_1(_Content));
-                           _Tasks.Add(new Task_0_0_0_2(_Content));
+                           _Tasks.Add(new Task_1_0_0_1(_Content));
+                           _Tasks.Add(new Task_1_0_0_2(_Content));
                            _Tasks.Add(new Task_1_0_0_3(_Content));
                            _Tasks.Add(new Task_1_0_0_4(_Content));
                            // The list is sorted ascending by Version, so the order of the Add

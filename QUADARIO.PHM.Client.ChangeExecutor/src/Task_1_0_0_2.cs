@@ -16,10 +16,10 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
     /// Version 1002 change step. It acts only on the SQLite data layer; any other data layer passes
     /// through it without change and without error.
     /// </summary>
-    public class Task_0_0_0_2 : IChangeTask
+    public class Task_1_0_0_2 : IChangeTask
     {
         private Context _UpdateContext = null;
-        public Task_0_0_0_2(Context updateContext)
+        public Task_1_0_0_2(Context updateContext)
         {
             _UpdateContext = updateContext;
         }
@@ -99,7 +99,7 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
             }
 
             ExecutorLogger.Log(Version.ToString(), "纠正子文件夹。");
-            MoveNewFile();
+            CopyPrintTemplate();
             ExecutorLogger.Log(Version.ToString(), "纠正子文件夹结束。");
             // The settings rewrite comes last. Its own errors are logged and not thrown, so the
             // step still counts as done.
@@ -164,28 +164,28 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
         /// install folder. For example, with BaseDirectory C:\App\Client\, the source is
         /// C:\App\ClientPrintMoBan\.
         /// </summary>
-        private void MoveNewFile()
+        private void CopyPrintTemplate()
         {
             string fileName = "RegisterSmallTicketPrintTemplate.txt";
-            string TempPath = AppDomain.CurrentDomain.BaseDirectory + "PrintMoBan\\";
+            string templateFolder = AppDomain.CurrentDomain.BaseDirectory + "PrintMoBan\\";
             DirectoryInfo di = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             string dirName = di.Name;
 
             // This relies on BaseDirectory ending with a separator. The first cut removes the
             // trailing separator (C:\App\Client) and the second removes the folder name (C:\App).
-            string MOVERFile = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
-            MOVERFile = Path.GetDirectoryName(MOVERFile);
-            string sourfile = string.Format("{0}\\{1}{2}\\", MOVERFile, dirName, "PrintMoBan");
+            string parentFolder = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+            parentFolder = Path.GetDirectoryName(parentFolder);
+            string sourceFolder = string.Format("{0}\\{1}{2}\\", parentFolder, dirName, "PrintMoBan");
             //源操作
-            if (File.Exists(sourfile + fileName))
+            if (File.Exists(sourceFolder + fileName))
             {
-                if (File.Exists(TempPath + fileName))
+                if (File.Exists(templateFolder + fileName))
                 {
                     // The current template is renamed with a GUID prefix instead of being
                     // replaced, so every run leaves one more backup copy.
-                    File.Move(TempPath + fileName, TempPath + Guid.NewGuid().ToString()+fileName);
+                    File.Move(templateFolder + fileName, templateFolder + Guid.NewGuid().ToString()+fileName);
                 }
-                File.Copy(sourfile + fileName, TempPath + fileName, true);
+                File.Copy(sourceFolder + fileName, templateFolder + fileName, true);
             }
         }
 

@@ -9,10 +9,10 @@ namespace QUADARIO.PHM.Client.ChangeExecutor
     /// Version 1001 change step, the first of the chain. On a database without the client's tables
     /// (no M_ItemType) it creates them from its embedded script; otherwise it changes nothing.
     /// </summary>
-    public class Task_0_0_0_1 : IChangeTask
+    public class Task_1_0_0_1 : IChangeTask
     {
         private Context _UpdateContext = null;
-        public Task_0_0_0_1(Context updateContext)
+        public Task_1_0_0_1(Context updateContext)
         {
             _UpdateContext = updateContext;
         }
