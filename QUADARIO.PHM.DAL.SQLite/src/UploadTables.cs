@@ -34,7 +34,7 @@ namespace QUADARIO.PHM.DAL.SQLite
             //从本地移动终端清除云端不需要数据的语句
             ArrayList deleteSql = new ArrayList();
 
-            List<string> insertTablesSql = new List<string>();
+            List<string> uploadTableNames = new List<string>();
             //查询本机数据库的所有数据表
             DataSet tableSet = Executor.Query("SELECT name FROM sqlite_master WHERE type='table' ORDER BY name;"); 
             loginAction(string.Format("共获得{0}个表信息，开始分析哪些表需要执行上传操作", tableSet.Tables[0].Rows.Count));
@@ -49,14 +49,14 @@ namespace QUADARIO.PHM.DAL.SQLite
                     if (!noReadTables.Contains(tableNameItem))
                     {
                         deleteSql.Add(string.Format("delete from {0}; update sqlite_sequence SET seq = 0 where name = '{0}';", tableNameItem));
-                        insertTablesSql.Add(tableNameItem);
+                        uploadTableNames.Add(tableNameItem);
                     }
                 }
             }
-            loginAction(string.Format("需要上传的数据表有：{0}个", insertTablesSql.Count));
+            loginAction(string.Format("需要上传的数据表有：{0}个", uploadTableNames.Count));
             //事务提交数据库执行操作
             ArrayList executeCmdSql=new ArrayList();
-            foreach (string tableName in insertTablesSql)
+            foreach (string tableName in uploadTableNames)
             {
                 if (!string.IsNullOrEmpty(tableName))
                 {
@@ -239,9 +239,9 @@ namespace QUADARIO.PHM.DAL.SQLite
                             #region
 
                             string thisTableName = targetSqlList[key].TableName;
-                            string tableName = targetSqlList[key].TableName + "texp_temptable";
+                            string tempTableName = targetSqlList[key].TableName + "texp_temptable";
 
-                            string thisSql = "alter table " + targetSqlList[key].TableName + " rename to " + tableName;
+                            string thisSql = "alter table " + targetSqlList[key].TableName + " rename to " + tempTableName;
                             SQLStringList.Add(thisSql);
 
                             SQLStringList.Add("drop table if exists " + thisTableName);
@@ -300,9 +300,9 @@ namespace QUADARIO.PHM.DAL.SQLite
                                 }
                             }
                             ss = ss.Remove(ss.Length - 1);
-                            ss = ss + " from " + tableName;
+                            ss = ss + " from " + tempTableName;
                             SQLStringList.Add(ss);
-                            SQLStringList.Add("drop table if exists " + tableName);
+                            SQLStringList.Add("drop table if exists " + tempTableName);
                             #endregion
                         }
                         else if (targetSqlList[key].CType == "view")
