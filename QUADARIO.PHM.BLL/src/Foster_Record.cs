@@ -491,8 +491,7 @@ namespace QUADARIO.PHM.BLL
         private void SettleAccountsStock(QUADARIO.PHM.Client.IDAL.IDBRequest request, QUADARIO.PHM.Model.Foster_Record model, ServiceContext content)
         {
             // For each detail line with a warehouse, its ItemNum is taken from the matching stock
-            // rows in turn, each up to its stock and the last taking what remains, working in loose
-            // units. Lines without a warehouse change no stock but are
+            // rows (ItemCount.LowerStock). Lines without a warehouse change no stock but are
             // still marked SM00040.
             Foster_RecordDetail fosterRecordDetailBll = new Foster_RecordDetail();
             ICollection<QUADARIO.PHM.Model.Foster_RecordDetail> items = fosterRecordDetailBll.GetItems(request, model);
@@ -503,32 +502,9 @@ namespace QUADARIO.PHM.BLL
 
                 if (item.WarehouseID.HasValue)
                 {
-                    ICollection<QUADARIO.PHM.Model.ItemCount> itemCount = itemCountBll.GetItemCountByCount(request, item.ItemCode, item.WarehouseID.ToString());
-                    if (itemCount.Count > 0)
-                    {
-                        int remainingQuantity = item.ItemNum.Value;
-                        int rowIndex = 0;
-                        foreach (var itemCountDetail in itemCount)
-                        {
-                            rowIndex++;
-                            // Converts stock to loose units, subtracts, and splits the result
-                            // back. Example: 3 packs with ItemBulk 10 plus 4 loose is 34;
-                            // deducting 5 leaves 29, stored as 2 packs and 9 loose. ItemBulk must
-                            // be non-zero and ItemCountNum and ItemNum set, or this throws and the
-                            // checkout is cancelled. A negative result truncates toward zero, e.g.
-                            // -6 gives 0 packs and -6 loose.
-                            int totalItemQuantity = (itemCountDetail.ItemCountNum * itemCountDetail.ItemBulk + (itemCountDetail.ScatteredCountNum == null ? 0 : itemCountDetail.ScatteredCountNum.Value)).Value;
-                            int deductQuantity = rowIndex == itemCount.Count ? remainingQuantity : Math.Min(remainingQuantity, Math.Max(totalItemQuantity, 0));
-                            remainingQuantity -= deductQuantity;
-                            int count = totalItemQuantity - deductQuantity;
-                            itemCountDetail.ItemCountNum = count / itemCountDetail.ItemBulk;
-                            itemCountDetail.ScatteredCountNum = count % itemCountDetail.ItemBulk;
-                            itemCountDetail.ModifiedBy = content.Identity;
-                            itemCountDetail.ModifiedOn = content.ServiceDateTime;
-
-                            itemCountBll.Update(request, itemCountDetail);
-                        }
-                    }
+                    // ItemBulk must be non-zero and ItemCountNum and ItemNum set, or this throws
+                    // and the checkout is cancelled.
+                    itemCountBll.LowerStock(request, item.ItemCode, item.WarehouseID.ToString(), item.ItemNum, content);
 
                 }
                 // Set on every line, whether or not stock was touched.

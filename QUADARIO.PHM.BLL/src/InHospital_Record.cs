@@ -424,40 +424,11 @@ namespace QUADARIO.PHM.BLL
         private void SettleAccountsStock(IDBRequest request, Model.InHospital_RecordDetail obj, ServiceContext content)
         {
             InHospital_RecordDetail itemRecordDetail = new InHospital_RecordDetail();
-            ItemCount itemCount = new ItemCount();
-            ICollection<Model.ItemCount> itemCounts;
             // Rows without a warehouse, such as the cage fee rows added at admission, change no
             // stock.
             if ( obj.WarehouseID != null)
             {
-                itemCounts = itemCount.GetItemCountByCount(request, obj.ItemCode, obj.WarehouseID.ToString());
-                if (itemCounts.Count > 0)
-                {
-                    int remainingQuantity = obj.ItemNum.Value;
-                    int rowIndex = 0;
-                    foreach (var item in itemCounts)
-                    {
-                        rowIndex++;
-                        // Stock is whole packs times pack size plus loose units. Example: 3 packs
-                        // of 10 plus 4 loose is 34; dispensing 6 leaves 28, stored as 2 packs and
-                        // 8 loose. A null pack count or pack size throws at Value.
-                        int totalItemQuantity = ((item.ItemCountNum * item.ItemBulk) + (item.ScatteredCountNum ?? 0)).Value;
-                   
-                        // The quantity is taken from the rows in turn, each up to its stock, and the
-                        // last row takes what remains; a null ItemNum throws.
-                        int deductQuantity = rowIndex == itemCounts.Count ? remainingQuantity : Math.Min(remainingQuantity, Math.Max(totalItemQuantity, 0));
-                        remainingQuantity -= deductQuantity;
-                        int currentItemQuantity =totalItemQuantity - deductQuantity;
-                        // A pack size of 0 throws DivideByZeroException.
-                        item.ItemCountNum = currentItemQuantity / item.ItemBulk;
-                        // Below zero, C# truncation stores -5 as 0 packs and -5 loose.
-                        item.ScatteredCountNum = currentItemQuantity % item.ItemBulk;
-                        item.ModifiedBy = content.Identity;
-                        item.ModifiedOn = content.ServiceDateTime;
-                        itemCount.Update(request, item);
-                    }
-
-                }
+                new ItemCount().LowerStock(request, obj.ItemCode, obj.WarehouseID.ToString(), obj.ItemNum, content);
             }
             
         }
