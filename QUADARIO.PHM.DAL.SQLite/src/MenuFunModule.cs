@@ -98,7 +98,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 			strSql.Append(" ModifiedBy = @ModifiedBy,");
 			strSql.Append(" ModifiedOn = @ModifiedOn,");
 			strSql.Append(" IsDeleted = @IsDeleted");
-			strSql.Append(" WHERE 1=1 COLLATE NOCASE");
+			strSql.Append(" WHERE 1=1 AND MFMCode=@MFMCode COLLATE NOCASE");
 			SQLiteParameter[] parameters = {
 					new SQLiteParameter("@MFMCode", DbType.String),
 					new SQLiteParameter("@MFMName", DbType.String),

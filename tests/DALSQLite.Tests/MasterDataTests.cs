@@ -104,14 +104,17 @@ public class MasterDataTests
         var dal = Dal.New<IMenuFunModule>();
         var menu = new M.MenuFunModule { MFMCode = "MF1", MFMName = "Stock", MFMStatus = 0, Sort = 1 };
         int id = dal.Add(menu);
+        int other = dal.Add(new M.MenuFunModule { MFMCode = "MF2", MFMName = "Cages", MFMStatus = 0, Sort = 2 });
         Assert.Equal("Stock", dal.GetModel(id).MFMName);
         menu.MFMName = "Stock list";
         Assert.True(dal.Update(menu));
         Assert.Equal("Stock list", dal.GetModel(id).MFMName);
+        Assert.Equal("Cages", dal.GetModel(other).MFMName); // another module's row is left as it was
         Assert.Equal(1, Dal.Found(dal, "ID=" + id));
         dal.UpdateMenuFunModule("MF1");
         Assert.Equal(1, dal.GetListByMFMStatus("1").Tables[0].Rows.Count);
         Dal.Deleted(dal, id);
+        Dal.Deleted(dal, other);
     }
 
     [Fact]
