@@ -259,6 +259,10 @@ namespace QUADARIO.PHM.DAL.SQLite
 				{
 					model.HostIP=row["HostIP"].ToString();
 				}
+				if(row["AppType"]!=null && row["AppType"]!=DBNull.Value && row["AppType"].ToString()!="")
+				{
+					model.AppType=short.Parse(row["AppType"].ToString());
+				}
 				if(row["DealerOrgID"]!=null && row["DealerOrgID"]!=DBNull.Value && row["DealerOrgID"].ToString()!="")
 				{
 					model.DealerOrgID=int.Parse(row["DealerOrgID"].ToString());

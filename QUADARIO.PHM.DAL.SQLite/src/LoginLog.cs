@@ -227,6 +227,10 @@ namespace QUADARIO.PHM.DAL.SQLite
                         model.IsSucceed= false;
                     }
                 }
+                if(row["AppType"] != DBNull.Value && row["AppType"] != null && row["AppType"].ToString() != "")
+                {
+                    model.AppType=short.Parse(row["AppType"].ToString());
+                }
                 if(row["Browser"] != DBNull.Value && row["Browser"] != null && row["Browser"].ToString() != "")
                 {
                     model.Browser=row["Browser"].ToString();

@@ -261,6 +261,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 				}
 				if(row["MFMType"]!=null && row["MFMType"]!=DBNull.Value && row["MFMType"].ToString()!="")
 				{
+					model.MFMType=short.Parse(row["MFMType"].ToString());
 				}
 				if(row["MFMDesc"]!=null && row["MFMDesc"]!=DBNull.Value && row["MFMDesc"].ToString()!="")
 				{
@@ -268,6 +269,7 @@ namespace QUADARIO.PHM.DAL.SQLite
 				}
 				if(row["MFMStatus"]!=null && row["MFMStatus"]!=DBNull.Value && row["MFMStatus"].ToString()!="")
 				{
+					model.MFMStatus=short.Parse(row["MFMStatus"].ToString());
 				}
 				if(row["IsModalWindow"]!=null && row["IsModalWindow"]!=DBNull.Value && row["IsModalWindow"].ToString()!="")
 				{

@@ -246,6 +246,10 @@ namespace QUADARIO.PHM.DAL.SQLite
                 {
                     model.PrimKey = row["PrimKey"].ToString();
                 }
+                if (row["OpType"] != null && row["OpType"] != DBNull.Value && row["OpType"].ToString() != "")
+                {
+                    model.OpType = short.Parse(row["OpType"].ToString());
+                }
                 if (row["Content"] != null && row["Content"] != DBNull.Value && row["Content"].ToString() != "")
                 {
                     model.Content = row["Content"].ToString();
@@ -257,6 +261,10 @@ namespace QUADARIO.PHM.DAL.SQLite
                 if (row["OperationBy"] != null && row["OperationBy"] != DBNull.Value && row["OperationBy"].ToString() != "")
                 {
                     model.OperationBy = row["OperationBy"].ToString();
+                }
+                if (row["AppType"] != null && row["AppType"] != DBNull.Value && row["AppType"].ToString() != "")
+                {
+                    model.AppType = short.Parse(row["AppType"].ToString());
                 }
                 if (row["OperationOn"] != null && row["OperationOn"] != DBNull.Value && row["OperationOn"].ToString() != "")
                 {

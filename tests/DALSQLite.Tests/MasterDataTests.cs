@@ -113,6 +113,7 @@ public class MasterDataTests
         Assert.Equal(1, Dal.Found(dal, "ID=" + id));
         dal.UpdateMenuFunModule("MF1");
         Assert.Equal(1, dal.GetListByMFMStatus("1").Tables[0].Rows.Count);
+        Assert.Equal((short)1, dal.GetModel(id).MFMStatus);
         Dal.Deleted(dal, id);
         Dal.Deleted(dal, other);
     }

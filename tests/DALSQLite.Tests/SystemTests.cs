@@ -11,7 +11,8 @@ public class SystemTests
     public void ErrorLog()
     {
         var dal = Dal.New<IErrorLog>();
-        int id = Dal.RoundTrip(dal, new M.ErrorLog { FunDesc = "Save", ErrorMsg = "boom", CreatedOn = DateTime.Now }, m => m.ErrorMsg = "bang", m => m.ErrorMsg);
+        int id = Dal.RoundTrip(dal, new M.ErrorLog { FunDesc = "Save", ErrorMsg = "boom", AppType = 2, CreatedOn = DateTime.Now }, m => m.ErrorMsg = "bang", m => m.ErrorMsg);
+        Assert.Equal((short)2, dal.GetModel(id).AppType);
         int old = dal.Add(new M.ErrorLog { ErrorMsg = "old", CreatedOn = DateTime.Now.AddMonths(-2) });
         Assert.Equal(1, dal.DeleteDBLog());
         Assert.Null(dal.GetModel(old));
@@ -22,7 +23,8 @@ public class SystemTests
     public void LoginLog()
     {
         var dal = Dal.New<ILoginLog>();
-        int id = Dal.RoundTrip(dal, new M.LoginLog { UserAccount = "admin", IsSucceed = true, LoginTime = DateTime.Now }, m => m.UserAccount = "nurse", m => m.UserAccount);
+        int id = Dal.RoundTrip(dal, new M.LoginLog { UserAccount = "admin", IsSucceed = true, AppType = 2, LoginTime = DateTime.Now }, m => m.UserAccount = "nurse", m => m.UserAccount);
+        Assert.Equal((short)2, dal.GetModel(id).AppType);
         Dal.Deleted(dal, id);
     }
 
@@ -30,7 +32,9 @@ public class SystemTests
     public void OperationLog()
     {
         var dal = Dal.New<IOperationLog>();
-        int id = Dal.RoundTrip(dal, new M.OperationLog { TalbeName = "M_Gest", Content = "add" }, m => m.Content = "edit", m => m.Content);
+        int id = Dal.RoundTrip(dal, new M.OperationLog { TalbeName = "M_Gest", Content = "add", OpType = 1, AppType = 2 }, m => m.Content = "edit", m => m.Content);
+        Assert.Equal((short)1, dal.GetModel(id).OpType);
+        Assert.Equal((short)2, dal.GetModel(id).AppType);
         Dal.Deleted(dal, id);
     }
 
