@@ -364,7 +364,7 @@ namespace QUADARIO.PHM.DAL.SQLite
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" Select Count(1) From B_PhoneMessage ");
-            strSql.Append("Where RelationID=@RelationID And Birthday=Date('" + birthday.ToString("yyyy-MM-dd") + "') ");
+            strSql.Append("Where RelationID=@RelationID And Date(Birthday)=Date('" + birthday.ToString("yyyy-MM-dd") + "') ");
             SQLiteParameter[] parameters = { new SQLiteParameter("@RelationID", DbType.String) };
             parameters[0].Value = IsNull(petId);
             object obj = Executor.GetSingle(strSql.ToString(), parameters);

@@ -101,6 +101,7 @@ public class GestTests
         DateTime birthday = new DateTime(2020, 3, 4);
         int id = Dal.RoundTrip(dal, new M.PhoneMessage { GestID = 4242, RelationID = 4343, Birthday = birthday, Content = "Happy" }, m => m.SendStatus = "sent", m => m.SendStatus);
         Assert.Equal(1, dal.GetRecordBirthdayCount(4242, birthday));
+        Assert.Equal(1, dal.GetPetRecordBirthdayCount("4343", birthday));
         Dal.Deleted(dal, id);
     }
 
