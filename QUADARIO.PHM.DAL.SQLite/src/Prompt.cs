@@ -746,9 +746,10 @@ From B_Foster_Record as a
                            /*消费明细(除开寄养)合计*/                  
                            Select 
                                  FosterNo, 
-                                 ItemNum * SellPrice As Sum 
+                                 Sum(ItemNum * SellPrice) As Sum 
                            From B_Foster_RecordDetail 
                            Where (ItemCode not in ( Select ItemCode From M_ItemType Where BusiTypeID=11  and IsDeleted = '0' )) And IsDeleted='0'                
+                           Group By FosterNo 
                      ) As b on ( a.FosterNo = b.FosterNo )                      
      Left Outer Join       
                      (                      

@@ -107,9 +107,11 @@ public class StayTests
         itemType.Add(new M.ItemType { ItemCode = "WARD", BusiTypeID = 6, IsDeleted = 0 });
         DateTime start = DateTime.Today.AddDays(-2);
 
-        // Foster stay: 3 days at 20 against a deposit of 30, due to end tomorrow.
+        // Foster stay: 3 days at 20 plus two baths at 5 against a deposit of 30, due to end tomorrow.
         int foster = Dal.New<IFoster_Record>().Add(new M.Foster_Record { FosterNo = "FA1", GestCode = "Arrears", GestID = gest, StartTime = start, PreDays = 3, Status = "SM00049", IsDeleted = 0 });
-        Dal.New<IFoster_RecordDetail>().Add(new M.Foster_RecordDetail { FosterNo = "FA1", ItemCode = "KENNEL", SellPrice = 20m, IsDeleted = 0 });
+        var fosterLines = Dal.New<IFoster_RecordDetail>();
+        fosterLines.Add(new M.Foster_RecordDetail { FosterNo = "FA1", ItemCode = "KENNEL", SellPrice = 20m, IsDeleted = 0 });
+        for (int bath = 0; bath < 2; bath++) fosterLines.Add(new M.Foster_RecordDetail { FosterNo = "FA1", ItemCode = "BATH", ItemNum = 1, SellPrice = 5m, IsDeleted = 0 });
         Dal.Sql("INSERT INTO B_Foster_Prepayment (FosterNo, InputMoney, IsDeleted) VALUES ('FA1', 30, 0)");
         // Hospital stay: 3 days at 50 plus 2 drugs at 5, no deposit.
         int stay = Dal.New<IInHospital_Record>().Add(new M.InHospital_Record { InHospitalNo = "HA1", GestCode = "Arrears", GestID = gest, StartTime = start, PreDays = 3, Status = "SM00038", IsDeleted = 0 });
@@ -125,7 +127,7 @@ public class StayTests
             prompt.CreateHospitalBeOverdue(1);
         }
         M.Prompt fosterArrears = prompt.GetListByPromptType("寄养预付不足提醒").Single(), hospitalArrears = prompt.GetListByPromptType("住院预付不足提醒").Single();
-        Assert.Equal(foster + " 60 30", fosterArrears.RelationID + " " + fosterArrears.TotalMoney + " " + fosterArrears.InputMoney);
+        Assert.Equal(foster + " 70 30", fosterArrears.RelationID + " " + fosterArrears.TotalMoney + " " + fosterArrears.InputMoney);
         Assert.Equal(stay + " 160 0", hospitalArrears.RelationID + " " + hospitalArrears.TotalMoney + " " + hospitalArrears.InputMoney);
         Assert.Equal(start.AddDays(3), prompt.GetListByPromptType("寄养过期提醒").Single().EndTime);
         Assert.Equal(stay, prompt.GetListByPromptType("住院过期提醒").Single().RelationID);
