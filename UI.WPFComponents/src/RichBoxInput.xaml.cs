@@ -129,7 +129,7 @@ new PropertyMetadata("", new PropertyChangedCallback(ChangeLabelProperty)));
 
         /// <summary>
         /// The getter reads the box's document, not TextProperty, so it reflects what the user
-        /// typed.
+        /// typed, without the line break that ends the document's last paragraph.
         /// </summary>
         public String Text
         {
@@ -137,7 +137,7 @@ new PropertyMetadata("", new PropertyChangedCallback(ChangeLabelProperty)));
             {
                 TextRange textRange = new TextRange(txt_Value.Document.ContentStart,
                                                      txt_Value.Document.ContentEnd);
-                return textRange.Text;
+                return textRange.Text.EndsWith("\r\n") ? textRange.Text.Substring(0, textRange.Text.Length - 2) : textRange.Text;
             }
             set
             {
