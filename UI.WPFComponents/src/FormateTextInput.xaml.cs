@@ -477,13 +477,14 @@ namespace UI.WPFComponents
                     case ValidStyles.TimeOnly:
                         DateTime dt_time;
                         // Parsed with the current culture. A valid date is rewritten in short date
-                        // form, which raises TextChanged.
+                        // form once the box no longer has keyboard focus, so typing is not
+                        // disturbed; the rewrite raises TextChanged.
                         bool_valid = DateTime.TryParse(txt_Value.Text, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.AssumeLocal, out dt_time);
                         if (!bool_valid)
                         {
                             Error = "请输入时间";
                         }
-                        else
+                        else if (!txt_Value.IsKeyboardFocused)
                         {
                             txt_Value.Text = dt_time.ToShortDateString();
                         }
@@ -653,6 +654,11 @@ namespace UI.WPFComponents
                                     // Goes through the Text setter, so the display is shown as
                                     // currency again and the setter also writes back.
                                     this.Text = dNum.ToString();
+                                }
+                                else if (string.IsNullOrEmpty(txt_Value.Text))
+                                {
+                                    // A cleared optional field is stored empty, so a number source gets null.
+                                    this.SetValue(TextProperty, txt_Value.Text);
                                 }
                                 break;
                             case ValidStyles.Ration:

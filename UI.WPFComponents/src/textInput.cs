@@ -74,7 +74,7 @@ namespace UI.WPFComponents
 
         /// <summary>
         /// Reading Text runs IsValid, so every read repaints the border and tooltip, and for
-        /// TimeOnly it rewrites the box as a short date. Invalid input reads as an empty string,
+        /// TimeOnly it rewrites an unfocused box as a short date. Invalid input reads as an empty string,
         /// never as the raw text.
         /// </summary>
         public string Text
@@ -380,14 +380,15 @@ namespace UI.WPFComponents
                         break;
                     case ValidStyles.TimeOnly:
                         DateTime datetime;
-                        // When parsing succeeds, the box is rewritten as a short date and the time
-                        // part is dropped. This raises TextChanged again.
+                        // When parsing succeeds and the box no longer has keyboard focus, it is
+                        // rewritten as a short date and the time part is dropped. This raises
+                        // TextChanged again.
                         temp = DateTime.TryParse(txt_Value.Text, null, System.Globalization.DateTimeStyles.AssumeLocal, out datetime);
                         if (temp == false)
                         {
                             this.Error = "请输入时间";
                         }
-                        else
+                        else if (!txt_Value.IsKeyboardFocused)
                             txt_Value.Text = datetime.ToShortDateString();
                         break;
                     case ValidStyles.IntNumberOnly:
@@ -516,6 +517,11 @@ namespace UI.WPFComponents
                                 if (decimal.TryParse(StringConvert.MoneyToNum(txt_Value.Text), out num))
                                 {
                                     this.Text = num.ToString();
+                                }
+                                else if (string.IsNullOrEmpty(txt_Value.Text))
+                                {
+                                    // A cleared optional field is stored empty, so a number source gets null.
+                                    this.SetValue(textInput.TextProperty, txt_Value.Text);
                                 }
                                 break;
                             case ValidStyles.Ration:
