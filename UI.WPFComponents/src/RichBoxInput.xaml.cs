@@ -137,7 +137,8 @@ new PropertyMetadata("", new PropertyChangedCallback(ChangeLabelProperty)));
             {
                 TextRange textRange = new TextRange(txt_Value.Document.ContentStart,
                                                      txt_Value.Document.ContentEnd);
-                return textRange.Text.EndsWith("\r\n") ? textRange.Text.Substring(0, textRange.Text.Length - 2) : textRange.Text;
+                string text = textRange.Text;
+                return text.EndsWith("\r\n") ? text.Substring(0, text.Length - 2) : text;
             }
             set
             {
