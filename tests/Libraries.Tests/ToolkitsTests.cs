@@ -1,9 +1,13 @@
+using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using Toolkits.AStar;
 using Toolkits.Auxiliary;
 using Toolkits.DownloadHelper;
@@ -84,6 +88,32 @@ public class ToolkitsTests
         public static List<string> Uris => loadedUri;
     }
 
+    // One thread that runs posted work in turn, as the client's UI thread does: the downloader is
+    // called there, and WebClient posts its completions back to it.
+    class UiThread : SynchronizationContext
+    {
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+
+        public UiThread()
+        {
+            new Thread(() =>
+            {
+                SetSynchronizationContext(this);
+                foreach (var work in queue.GetConsumingEnumerable())
+                    work();
+            }) { IsBackground = true }.Start();
+        }
+
+        public override void Post(SendOrPostCallback callback, object state) => queue.Add(() => callback(state));
+
+        public T Run<T>(Func<T> work)
+        {
+            var done = new TaskCompletionSource<T>();
+            queue.Add(() => done.SetResult(work()));
+            return done.Task.Result;
+        }
+    }
+
     [Fact]
     public void SerialDownloader_LoadsQueueByPriority_OneAtATime()
     {
@@ -101,33 +131,46 @@ public class ToolkitsTests
                 HttpListenerContext context;
                 try { context = server.GetContext(); }
                 catch (HttpListenerException) { return; }
-                if (context.Request.Url.AbsolutePath == "/first.png")
-                    Thread.Sleep(1000);
                 if (context.Request.Url.AbsolutePath == "/missing.png")
                     context.Response.StatusCode = 404;
                 byte[] body = new byte[64 * 1024];
-                context.Response.OutputStream.Write(body, 0, body.Length);
-                context.Response.Close();
+                // The downloader closes each stream unread, which may reset the connection mid-body.
+                try
+                {
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+                catch (IOException) { }
             }
         }) { IsBackground = true }.Start();
+        var ui = new UiThread();
+        List<string> loaded() => ui.Run(() => Loaded.Uris.ToList());
         try
         {
-            SerialDownloader.AddUri(root + "first.png", DownloadPriority.Normal);
-            SerialDownloader.AddUri(root + "low.png", DownloadPriority.Low);
-            SerialDownloader.AddUri(root + "highest.png", DownloadPriority.Highest);
-            for (int i = 0; i < 100 && Loaded.Uris.Count < 3; i++)
+            ui.Run(() =>
+            {
+                SerialDownloader.AddUri(root + "first.png", DownloadPriority.Normal);
+                SerialDownloader.AddUri(root + "low.png", DownloadPriority.Low);
+                SerialDownloader.AddUri(root + "highest.png", DownloadPriority.Highest);
+                return 0;
+            });
+            for (int i = 0; i < 100 && loaded().Count < 3; i++)
                 Thread.Sleep(100);
-            Assert.Equal(new[] { root + "first.png", root + "highest.png", root + "low.png" }, Loaded.Uris);
-            Assert.Empty(SerialDownloader.WaitingUri);
+            Assert.Equal(new[] { root + "first.png", root + "highest.png", root + "low.png" }, loaded());
+            Assert.Empty(ui.Run(() => SerialDownloader.WaitingUri.ToList()));
             Assert.Equal(0, DownloadBase.Error);
 
             // A failed download gives up its turn: the next one loads.
-            SerialDownloader.AddUri(root + "missing.png", DownloadPriority.Normal);
-            SerialDownloader.AddUri(root + "after.png", DownloadPriority.Low);
-            for (int i = 0; i < 100 && Loaded.Uris.Count < 4; i++)
+            ui.Run(() =>
+            {
+                SerialDownloader.AddUri(root + "missing.png", DownloadPriority.Normal);
+                SerialDownloader.AddUri(root + "after.png", DownloadPriority.Low);
+                return 0;
+            });
+            for (int i = 0; i < 100 && loaded().Count < 4; i++)
                 Thread.Sleep(100);
-            Assert.Equal(root + "after.png", Loaded.Uris.Last());
-            Assert.Equal(1, DownloadBase.Error);
+            Assert.Equal(root + "after.png", loaded().Last());
+            Assert.Equal(1, ui.Run(() => DownloadBase.Error));
         }
         finally
         {
