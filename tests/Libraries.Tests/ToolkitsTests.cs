@@ -147,30 +147,28 @@ public class ToolkitsTests
         List<string> loaded() => ui.Run(() => Loaded.Uris.ToList());
         try
         {
-            ui.Run(() =>
+            ui.Post(delegate
             {
                 SerialDownloader.AddUri(root + "first.png", DownloadPriority.Normal);
                 SerialDownloader.AddUri(root + "low.png", DownloadPriority.Low);
                 SerialDownloader.AddUri(root + "highest.png", DownloadPriority.Highest);
-                return 0;
-            });
+            }, null);
             for (int i = 0; i < 100 && loaded().Count < 3; i++)
                 Thread.Sleep(100);
             Assert.Equal(new[] { root + "first.png", root + "highest.png", root + "low.png" }, loaded());
-            Assert.Empty(ui.Run(() => SerialDownloader.WaitingUri.ToList()));
+            Assert.Empty(SerialDownloader.WaitingUri);
             Assert.Equal(0, DownloadBase.Error);
 
             // A failed download gives up its turn: the next one loads.
-            ui.Run(() =>
+            ui.Post(delegate
             {
                 SerialDownloader.AddUri(root + "missing.png", DownloadPriority.Normal);
                 SerialDownloader.AddUri(root + "after.png", DownloadPriority.Low);
-                return 0;
-            });
+            }, null);
             for (int i = 0; i < 100 && loaded().Count < 4; i++)
                 Thread.Sleep(100);
             Assert.Equal(root + "after.png", loaded().Last());
-            Assert.Equal(1, ui.Run(() => DownloadBase.Error));
+            Assert.Equal(1, DownloadBase.Error);
         }
         finally
         {
