@@ -571,7 +571,7 @@ namespace QUADARIO.PHM.DAL.SQLite
         public void UpdateModifiedOnByRelationID(string promptType)
         {
             StringBuilder sql = new StringBuilder();
-            sql.Append("UPDATE B_Prompt SET IsDeleted=0,ModifiedOn=datetime('now','localtime')  where RelationID in(select ID from B_Foster_Record where  Status='SM00050' or InputMoney>=TotalMoney AND IsDeleted=0) AND PromptType= @PromptType ");
+            sql.Append("UPDATE B_Prompt SET IsDeleted=1,ModifiedOn=datetime('now','localtime')  where RelationID in(select ID from B_Foster_Record where  Status='SM00050' or InputMoney>=TotalMoney AND IsDeleted=0) AND PromptType= @PromptType ");
             SQLiteParameter[] parameters = { new SQLiteParameter("@PromptType", promptType) };
             Executor.ExecuteSql(sql.ToString(), parameters);
         }
@@ -582,7 +582,7 @@ namespace QUADARIO.PHM.DAL.SQLite
         public void UpdateModifiedOnByRelationIDInHospital(string promptType)
         {
             StringBuilder sql = new StringBuilder();
-            sql.Append("UPDATE B_Prompt SET IsDeleted=0,ModifiedOn=datetime('now','localtime')  where RelationID in(select ID from B_InHospital_Record where Status='SM00039' or InputMoney>=TotalMoney ) AND PromptType = @PromptType");
+            sql.Append("UPDATE B_Prompt SET IsDeleted=1,ModifiedOn=datetime('now','localtime')  where RelationID in(select ID from B_InHospital_Record where Status='SM00039' or InputMoney>=TotalMoney ) AND PromptType = @PromptType");
             SQLiteParameter[] parameters = { new SQLiteParameter("@PromptType", promptType) };
             Executor.ExecuteSql(sql.ToString(), parameters);
         }
@@ -592,7 +592,7 @@ namespace QUADARIO.PHM.DAL.SQLite
         public void UpdateModifiedOnByNotRelationID(string promptType)
         {
             StringBuilder sql = new StringBuilder();
-            sql.Append("UPDATE B_Prompt SET IsDeleted=0,ModifiedOn=datetime('now','localtime')  where PromptType = @PromptType and  [RelationID] not in (select ID from B_Foster_Record where Status='SM00049' and IsDeleted=0)");
+            sql.Append("UPDATE B_Prompt SET IsDeleted=1,ModifiedOn=datetime('now','localtime')  where PromptType = @PromptType and  [RelationID] not in (select ID from B_Foster_Record where Status='SM00049' and IsDeleted=0)");
             SQLiteParameter[] parameters = { new SQLiteParameter("@PromptType", promptType) };
             Executor.ExecuteSql(sql.ToString(), parameters);
         }
@@ -602,7 +602,7 @@ namespace QUADARIO.PHM.DAL.SQLite
         /// </summary>
         public void UpdateModifiedOnByNotRelationIDInHospital(string promptType)
         {
-            string sql = "UPDATE B_Prompt SET IsDeleted=0,ModifiedOn=datetime('now','localtime')  where PromptType = @PromptType and  [RelationID] not in (select ID from B_InHospital_Record where Status='SM00038' and IsDeleted=0)";
+            string sql = "UPDATE B_Prompt SET IsDeleted=1,ModifiedOn=datetime('now','localtime')  where PromptType = @PromptType and  [RelationID] not in (select ID from B_InHospital_Record where Status='SM00038' and IsDeleted=0)";
             SQLiteParameter[] parameters = { new SQLiteParameter("@PromptType", promptType) };
             Executor.ExecuteSql(sql, parameters);
         }

@@ -142,6 +142,16 @@ public class StayTests
         Assert.Empty(prompt.GetListByPromptType("住院预付不足提醒"));
         Assert.Empty(prompt.GetListByPromptType("住院过期提醒"));
 
+        // Reminders for ended or paid-up stays are withdrawn, not kept.
+        Dal.Sql("UPDATE B_Foster_Record SET Status = 'SM00050' WHERE ID = " + foster);
+        foreach (string type in new[] { "FosterPaid", "FosterEnded", "StayPaid", "StayEnded" })
+            prompt.Add(new M.Prompt { PromptType = type, RelationID = type.StartsWith("Foster") ? foster : stay, IsDeleted = 0 });
+        prompt.UpdateModifiedOnByRelationID("FosterPaid");
+        prompt.UpdateModifiedOnByNotRelationID("FosterEnded");
+        prompt.UpdateModifiedOnByRelationIDInHospital("StayPaid");
+        prompt.UpdateModifiedOnByNotRelationIDInHospital("StayEnded");
+        Assert.Empty(new[] { "FosterPaid", "FosterEnded", "StayPaid", "StayEnded" }.SelectMany(prompt.GetListByPromptType));
+
         // Low-stock reminders stay while the stock row is under its limit.
         Dal.Sql("INSERT INTO B_ItemCount (ItemCode, ItemCountNum, WareDownLimit, IsDeleted) VALUES ('PILL', 1, 5, 0)");
         int low = Convert.ToInt32(Dal.Sql("SELECT max(ID) FROM B_ItemCount"));
