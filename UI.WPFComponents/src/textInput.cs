@@ -331,7 +331,7 @@ namespace UI.WPFComponents
 
         public bool IsFocuse()
         {
-            return Keyboard.FocusedElement.Equals(txt_Value);
+            return Keyboard.FocusedElement != null && Keyboard.FocusedElement.Equals(txt_Value);
         }
 
         public bool IsValid()
