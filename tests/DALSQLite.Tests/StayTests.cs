@@ -144,13 +144,14 @@ public class StayTests
 
         // Reminders for ended or paid-up stays are withdrawn, not kept.
         Dal.Sql("UPDATE B_Foster_Record SET Status = 'SM00050' WHERE ID = " + foster);
-        foreach (string type in new[] { "FosterPaid", "FosterEnded", "StayPaid", "StayEnded" })
+        string[] types = { "FosterPaid", "FosterEnded", "StayPaid", "StayEnded" };
+        foreach (string type in types)
             prompt.Add(new M.Prompt { PromptType = type, RelationID = type.StartsWith("Foster") ? foster : stay, IsDeleted = 0 });
         prompt.UpdateModifiedOnByRelationID("FosterPaid");
         prompt.UpdateModifiedOnByNotRelationID("FosterEnded");
         prompt.UpdateModifiedOnByRelationIDInHospital("StayPaid");
         prompt.UpdateModifiedOnByNotRelationIDInHospital("StayEnded");
-        Assert.Empty(new[] { "FosterPaid", "FosterEnded", "StayPaid", "StayEnded" }.SelectMany(prompt.GetListByPromptType));
+        Assert.Empty(types.SelectMany(prompt.GetListByPromptType));
 
         // Low-stock reminders stay while the stock row is under its limit.
         Dal.Sql("INSERT INTO B_ItemCount (ItemCode, ItemCountNum, WareDownLimit, IsDeleted) VALUES ('PILL', 1, 5, 0)");
